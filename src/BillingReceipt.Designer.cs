@@ -1,0 +1,674 @@
+namespace PeldeTra
+{
+    partial class BillingReceipt
+    {
+        #region Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            DevExpress.XtraPrinting.BarCode.Code128Generator code128Generator1 = new DevExpress.XtraPrinting.BarCode.Code128Generator();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BillingReceipt));
+            this.Detail = new DevExpress.XtraReports.UI.DetailBand();
+            this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
+            this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
+            this.ReportHeader = new DevExpress.XtraReports.UI.ReportHeaderBand();
+            this.ContainerPanel = new DevExpress.XtraReports.UI.XRPanel();
+            this.StoreDetailsLabel = new DevExpress.XtraReports.UI.XRLabel();
+            this.ProviderLabel = new DevExpress.XtraReports.UI.XRLabel();
+            this.ProviderLiteral = new DevExpress.XtraReports.UI.XRLabel();
+            this.TransactionPanel = new DevExpress.XtraReports.UI.XRPanel();
+            this.TranIdLabel = new DevExpress.XtraReports.UI.XRLabel();
+            this.TranIdLiteral = new DevExpress.XtraReports.UI.XRLabel();
+            this.DateLiteral = new DevExpress.XtraReports.UI.XRLabel();
+            this.TimeLiteral = new DevExpress.XtraReports.UI.XRLabel();
+            this.DateLabel = new DevExpress.XtraReports.UI.XRLabel();
+            this.TimeLabel = new DevExpress.XtraReports.UI.XRLabel();
+            this.SignaturePanel = new DevExpress.XtraReports.UI.XRPanel();
+            this.SignatureLabel1 = new DevExpress.XtraReports.UI.XRLabel();
+            this.SupplyNumberLiteral = new DevExpress.XtraReports.UI.XRLabel();
+            this.SupplyNumberLabel = new DevExpress.XtraReports.UI.XRLabel();
+            this.StoreLiteral = new DevExpress.XtraReports.UI.XRLabel();
+            this.CommissionInfoLabel = new DevExpress.XtraReports.UI.XRLabel();
+            this.NumbersPanel = new DevExpress.XtraReports.UI.XRPanel();
+            this.PaidTotalLabel = new DevExpress.XtraReports.UI.XRLabel();
+            this.PaidTotalLiteral = new DevExpress.XtraReports.UI.XRLabel();
+            this.ScanFeeTaxLiteral = new DevExpress.XtraReports.UI.XRLabel();
+            this.ScanFeeTaxLabel = new DevExpress.XtraReports.UI.XRLabel();
+            this.ScanFeeLiteral = new DevExpress.XtraReports.UI.XRLabel();
+            this.ScanFeeLabel = new DevExpress.XtraReports.UI.XRLabel();
+            this.ScanValueLabel = new DevExpress.XtraReports.UI.XRLabel();
+            this.ScanValueLiteral = new DevExpress.XtraReports.UI.XRLabel();
+            this.ReceiptBarCode = new DevExpress.XtraReports.UI.XRBarCode();
+            this.HeaderLabel = new DevExpress.XtraReports.UI.XRLabel();
+            this.LogoPictureBox = new DevExpress.XtraReports.UI.XRPictureBox();
+            this.StoreNameLabel = new DevExpress.XtraReports.UI.XRLabel();
+            this.ProviderPictureBox = new DevExpress.XtraReports.UI.XRPictureBox();
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            // 
+            // Detail
+            // 
+            this.Detail.Dpi = 254F;
+            this.Detail.HeightF = 0F;
+            this.Detail.Name = "Detail";
+            this.Detail.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+            this.Detail.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
+            this.Detail.Visible = false;
+            // 
+            // TopMargin
+            // 
+            this.TopMargin.Dpi = 254F;
+            this.TopMargin.HeightF = 0F;
+            this.TopMargin.Name = "TopMargin";
+            this.TopMargin.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+            this.TopMargin.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
+            // 
+            // BottomMargin
+            // 
+            this.BottomMargin.Dpi = 254F;
+            this.BottomMargin.HeightF = 0F;
+            this.BottomMargin.Name = "BottomMargin";
+            this.BottomMargin.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+            this.BottomMargin.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
+            // 
+            // ReportHeader
+            // 
+            this.ReportHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.ContainerPanel});
+            this.ReportHeader.Dpi = 254F;
+            this.ReportHeader.HeightF = 1500F;
+            this.ReportHeader.Name = "ReportHeader";
+            this.ReportHeader.SnapLinePadding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+            // 
+            // ContainerPanel
+            // 
+            this.ContainerPanel.BorderWidth = 2;
+            this.ContainerPanel.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.StoreDetailsLabel,
+            this.ProviderLabel,
+            this.ProviderLiteral,
+            this.TransactionPanel,
+            this.SignaturePanel,
+            this.SupplyNumberLiteral,
+            this.SupplyNumberLabel,
+            this.StoreLiteral,
+            this.CommissionInfoLabel,
+            this.NumbersPanel,
+            this.ReceiptBarCode,
+            this.HeaderLabel,
+            this.LogoPictureBox,
+            this.StoreNameLabel,
+            this.ProviderPictureBox});
+            this.ContainerPanel.Dpi = 254F;
+            this.ContainerPanel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.ContainerPanel.Name = "ContainerPanel";
+            this.ContainerPanel.SizeF = new System.Drawing.SizeF(1200F, 1500F);
+            this.ContainerPanel.SnapLinePadding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+            this.ContainerPanel.StylePriority.UseBorderWidth = false;
+            this.ContainerPanel.StylePriority.UsePadding = false;
+            // 
+            // StoreDetailsLabel
+            // 
+            this.StoreDetailsLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.StoreDetailsLabel.BorderWidth = 2;
+            this.StoreDetailsLabel.CanShrink = true;
+            this.StoreDetailsLabel.Dpi = 254F;
+            this.StoreDetailsLabel.Font = new System.Drawing.Font("Arial", 8.25F);
+            this.StoreDetailsLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 210F);
+            this.StoreDetailsLabel.Multiline = true;
+            this.StoreDetailsLabel.Name = "StoreDetailsLabel";
+            this.StoreDetailsLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.StoreDetailsLabel.SizeF = new System.Drawing.SizeF(530.0001F, 39.99995F);
+            this.StoreDetailsLabel.StylePriority.UseBorders = false;
+            this.StoreDetailsLabel.StylePriority.UseBorderWidth = false;
+            this.StoreDetailsLabel.StylePriority.UseFont = false;
+            this.StoreDetailsLabel.StylePriority.UseTextAlignment = false;
+            this.StoreDetailsLabel.Text = "StoreDetailsLabel";
+            this.StoreDetailsLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            // 
+            // ProviderLabel
+            // 
+            this.ProviderLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.ProviderLabel.CanShrink = true;
+            this.ProviderLabel.Dpi = 254F;
+            this.ProviderLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.ProviderLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 549.9998F);
+            this.ProviderLabel.Name = "ProviderLabel";
+            this.ProviderLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.ProviderLabel.SizeF = new System.Drawing.SizeF(530.0001F, 50.00006F);
+            this.ProviderLabel.StylePriority.UseBorders = false;
+            this.ProviderLabel.StylePriority.UseFont = false;
+            this.ProviderLabel.StylePriority.UseTextAlignment = false;
+            this.ProviderLabel.Text = "ProviderLabel";
+            this.ProviderLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            // 
+            // ProviderLiteral
+            // 
+            this.ProviderLiteral.Borders = DevExpress.XtraPrinting.BorderSide.Right;
+            this.ProviderLiteral.Dpi = 254F;
+            this.ProviderLiteral.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold);
+            this.ProviderLiteral.LocationFloat = new DevExpress.Utils.PointFloat(0F, 510F);
+            this.ProviderLiteral.Name = "ProviderLiteral";
+            this.ProviderLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.ProviderLiteral.SizeF = new System.Drawing.SizeF(530.0001F, 39.99994F);
+            this.ProviderLiteral.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 30, 0, 254F);
+            this.ProviderLiteral.StylePriority.UseBorders = false;
+            this.ProviderLiteral.StylePriority.UseFont = false;
+            this.ProviderLiteral.StylePriority.UseTextAlignment = false;
+            this.ProviderLiteral.Text = "ΠΑΡΟΧΟΣ";
+            this.ProviderLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+            // 
+            // TransactionPanel
+            // 
+            this.TransactionPanel.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.TranIdLabel,
+            this.TranIdLiteral,
+            this.DateLiteral,
+            this.TimeLiteral,
+            this.DateLabel,
+            this.TimeLabel});
+            this.TransactionPanel.Dpi = 254F;
+            this.TransactionPanel.LocationFloat = new DevExpress.Utils.PointFloat(0.000565211F, 1135F);
+            this.TransactionPanel.Name = "TransactionPanel";
+            this.TransactionPanel.SizeF = new System.Drawing.SizeF(529.9994F, 125.0001F);
+            this.TransactionPanel.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 30, 0, 254F);
+            this.TransactionPanel.SnapLinePadding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+            // 
+            // TranIdLabel
+            // 
+            this.TranIdLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.TranIdLabel.Dpi = 254F;
+            this.TranIdLabel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold);
+            this.TranIdLabel.LocationFloat = new DevExpress.Utils.PointFloat(300F, 80.00024F);
+            this.TranIdLabel.Name = "TranIdLabel";
+            this.TranIdLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.TranIdLabel.SizeF = new System.Drawing.SizeF(229.9994F, 40F);
+            this.TranIdLabel.StylePriority.UseBorders = false;
+            this.TranIdLabel.StylePriority.UseFont = false;
+            this.TranIdLabel.StylePriority.UsePadding = false;
+            this.TranIdLabel.StylePriority.UseTextAlignment = false;
+            this.TranIdLabel.Text = "TranIdLabel";
+            this.TranIdLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            // 
+            // TranIdLiteral
+            // 
+            this.TranIdLiteral.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.TranIdLiteral.Dpi = 254F;
+            this.TranIdLiteral.Font = new System.Drawing.Font("Arial", 8.25F);
+            this.TranIdLiteral.LocationFloat = new DevExpress.Utils.PointFloat(0F, 80.00021F);
+            this.TranIdLiteral.Name = "TranIdLiteral";
+            this.TranIdLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 0, 0, 0, 254F);
+            this.TranIdLiteral.SizeF = new System.Drawing.SizeF(300F, 40F);
+            this.TranIdLiteral.StylePriority.UseBorders = false;
+            this.TranIdLiteral.StylePriority.UseFont = false;
+            this.TranIdLiteral.StylePriority.UsePadding = false;
+            this.TranIdLiteral.StylePriority.UseTextAlignment = false;
+            this.TranIdLiteral.Text = "ΚΩΔ.ΣΥΝΑΛΛΑΓΗΣ:";
+            this.TranIdLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            // 
+            // DateLiteral
+            // 
+            this.DateLiteral.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.DateLiteral.Dpi = 254F;
+            this.DateLiteral.Font = new System.Drawing.Font("Arial", 8.25F);
+            this.DateLiteral.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.DateLiteral.Name = "DateLiteral";
+            this.DateLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.DateLiteral.SizeF = new System.Drawing.SizeF(300F, 39.99988F);
+            this.DateLiteral.StylePriority.UseBorders = false;
+            this.DateLiteral.StylePriority.UseFont = false;
+            this.DateLiteral.StylePriority.UsePadding = false;
+            this.DateLiteral.StylePriority.UseTextAlignment = false;
+            this.DateLiteral.Text = "ΗΜΕΡΟΜΗΝΙΑ:";
+            this.DateLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            // 
+            // TimeLiteral
+            // 
+            this.TimeLiteral.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.TimeLiteral.Dpi = 254F;
+            this.TimeLiteral.Font = new System.Drawing.Font("Arial", 8.25F);
+            this.TimeLiteral.LocationFloat = new DevExpress.Utils.PointFloat(0F, 40.00012F);
+            this.TimeLiteral.Name = "TimeLiteral";
+            this.TimeLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.TimeLiteral.SizeF = new System.Drawing.SizeF(300F, 40F);
+            this.TimeLiteral.StylePriority.UseBorders = false;
+            this.TimeLiteral.StylePriority.UseFont = false;
+            this.TimeLiteral.StylePriority.UsePadding = false;
+            this.TimeLiteral.StylePriority.UseTextAlignment = false;
+            this.TimeLiteral.Text = "ΩΡΑ:";
+            this.TimeLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            // 
+            // DateLabel
+            // 
+            this.DateLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.DateLabel.Dpi = 254F;
+            this.DateLabel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold);
+            this.DateLabel.LocationFloat = new DevExpress.Utils.PointFloat(300F, 0.0001220703F);
+            this.DateLabel.Name = "DateLabel";
+            this.DateLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.DateLabel.SizeF = new System.Drawing.SizeF(229.9993F, 40F);
+            this.DateLabel.StylePriority.UseBorders = false;
+            this.DateLabel.StylePriority.UseFont = false;
+            this.DateLabel.StylePriority.UsePadding = false;
+            this.DateLabel.StylePriority.UseTextAlignment = false;
+            this.DateLabel.Text = "DateLabel";
+            this.DateLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            // 
+            // TimeLabel
+            // 
+            this.TimeLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.TimeLabel.Dpi = 254F;
+            this.TimeLabel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold);
+            this.TimeLabel.LocationFloat = new DevExpress.Utils.PointFloat(300F, 40.00012F);
+            this.TimeLabel.Name = "TimeLabel";
+            this.TimeLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.TimeLabel.SizeF = new System.Drawing.SizeF(229.9992F, 40F);
+            this.TimeLabel.StylePriority.UseBorders = false;
+            this.TimeLabel.StylePriority.UseFont = false;
+            this.TimeLabel.StylePriority.UsePadding = false;
+            this.TimeLabel.StylePriority.UseTextAlignment = false;
+            this.TimeLabel.Text = "TimeLabel";
+            this.TimeLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleRight;
+            // 
+            // SignaturePanel
+            // 
+            this.SignaturePanel.BorderWidth = 2;
+            this.SignaturePanel.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.SignatureLabel1});
+            this.SignaturePanel.Dpi = 254F;
+            this.SignaturePanel.LocationFloat = new DevExpress.Utils.PointFloat(0.000565211F, 1325F);
+            this.SignaturePanel.Name = "SignaturePanel";
+            this.SignaturePanel.SizeF = new System.Drawing.SizeF(530F, 100F);
+            this.SignaturePanel.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 10, 0, 254F);
+            this.SignaturePanel.StylePriority.UseBorderWidth = false;
+            // 
+            // SignatureLabel1
+            // 
+            this.SignatureLabel1.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.SignatureLabel1.Dpi = 254F;
+            this.SignatureLabel1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold);
+            this.SignatureLabel1.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.SignatureLabel1.Name = "SignatureLabel1";
+            this.SignatureLabel1.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 5, 0, 254F);
+            this.SignatureLabel1.SizeF = new System.Drawing.SizeF(529.9992F, 40F);
+            this.SignatureLabel1.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 40, 0, 254F);
+            this.SignatureLabel1.StylePriority.UseBorders = false;
+            this.SignatureLabel1.StylePriority.UseFont = false;
+            this.SignatureLabel1.StylePriority.UsePadding = false;
+            this.SignatureLabel1.StylePriority.UseTextAlignment = false;
+            this.SignatureLabel1.Text = "Ο ΛΑΒΩΝ";
+            this.SignatureLabel1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            // 
+            // SupplyNumberLiteral
+            // 
+            this.SupplyNumberLiteral.Borders = DevExpress.XtraPrinting.BorderSide.Right;
+            this.SupplyNumberLiteral.BorderWidth = 2;
+            this.SupplyNumberLiteral.Dpi = 254F;
+            this.SupplyNumberLiteral.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold);
+            this.SupplyNumberLiteral.LocationFloat = new DevExpress.Utils.PointFloat(0F, 789.9998F);
+            this.SupplyNumberLiteral.Name = "SupplyNumberLiteral";
+            this.SupplyNumberLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 2, 254F);
+            this.SupplyNumberLiteral.SizeF = new System.Drawing.SizeF(530.0001F, 39.99994F);
+            this.SupplyNumberLiteral.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 29, 0, 254F);
+            this.SupplyNumberLiteral.StylePriority.UseBorders = false;
+            this.SupplyNumberLiteral.StylePriority.UseBorderWidth = false;
+            this.SupplyNumberLiteral.StylePriority.UseFont = false;
+            this.SupplyNumberLiteral.StylePriority.UsePadding = false;
+            this.SupplyNumberLiteral.StylePriority.UseTextAlignment = false;
+            this.SupplyNumberLiteral.Text = "ΑΡΙΘΜΟΣ ΠΑΡΟΧΗΣ";
+            this.SupplyNumberLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+            // 
+            // SupplyNumberLabel
+            // 
+            this.SupplyNumberLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.SupplyNumberLabel.CanShrink = true;
+            this.SupplyNumberLabel.Dpi = 254F;
+            this.SupplyNumberLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+            this.SupplyNumberLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 829.9998F);
+            this.SupplyNumberLabel.Name = "SupplyNumberLabel";
+            this.SupplyNumberLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.SupplyNumberLabel.SizeF = new System.Drawing.SizeF(530F, 50F);
+            this.SupplyNumberLabel.StylePriority.UseBorders = false;
+            this.SupplyNumberLabel.StylePriority.UseFont = false;
+            this.SupplyNumberLabel.StylePriority.UseTextAlignment = false;
+            this.SupplyNumberLabel.Text = "SupplyNumberLabel";
+            this.SupplyNumberLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            // 
+            // StoreLiteral
+            // 
+            this.StoreLiteral.Borders = DevExpress.XtraPrinting.BorderSide.Right;
+            this.StoreLiteral.BorderWidth = 2;
+            this.StoreLiteral.Dpi = 254F;
+            this.StoreLiteral.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold);
+            this.StoreLiteral.LocationFloat = new DevExpress.Utils.PointFloat(0F, 120F);
+            this.StoreLiteral.Name = "StoreLiteral";
+            this.StoreLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.StoreLiteral.SizeF = new System.Drawing.SizeF(530.0001F, 39.99995F);
+            this.StoreLiteral.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 10, 0, 254F);
+            this.StoreLiteral.StylePriority.UseBorders = false;
+            this.StoreLiteral.StylePriority.UseBorderWidth = false;
+            this.StoreLiteral.StylePriority.UseFont = false;
+            this.StoreLiteral.StylePriority.UseTextAlignment = false;
+            this.StoreLiteral.Text = "ΕΙΣΠΡΑΚΤΙΚΟ ΣΗΜΕΙΟ";
+            this.StoreLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+            // 
+            // CommissionInfoLabel
+            // 
+            this.CommissionInfoLabel.Dpi = 254F;
+            this.CommissionInfoLabel.Font = new System.Drawing.Font("Arial", 6.9F);
+            this.CommissionInfoLabel.LocationFloat = new DevExpress.Utils.PointFloat(0.000565211F, 1275F);
+            this.CommissionInfoLabel.Name = "CommissionInfoLabel";
+            this.CommissionInfoLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 0, 0, 0, 254F);
+            this.CommissionInfoLabel.SizeF = new System.Drawing.SizeF(530.0001F, 39.99988F);
+            this.CommissionInfoLabel.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 20, 0, 254F);
+            this.CommissionInfoLabel.StylePriority.UseFont = false;
+            this.CommissionInfoLabel.StylePriority.UsePadding = false;
+            this.CommissionInfoLabel.StylePriority.UseTextAlignment = false;
+            this.CommissionInfoLabel.Text = "Νόμιμη προμήθεια εισπρακτικού σημείου: $1";
+            this.CommissionInfoLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomRight;
+            // 
+            // NumbersPanel
+            // 
+            this.NumbersPanel.Borders = ((DevExpress.XtraPrinting.BorderSide)((((DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Top) 
+            | DevExpress.XtraPrinting.BorderSide.Right) 
+            | DevExpress.XtraPrinting.BorderSide.Bottom)));
+            this.NumbersPanel.BorderWidth = 2;
+            this.NumbersPanel.CanGrow = false;
+            this.NumbersPanel.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.PaidTotalLabel,
+            this.PaidTotalLiteral,
+            this.ScanFeeTaxLiteral,
+            this.ScanFeeTaxLabel,
+            this.ScanFeeLiteral,
+            this.ScanFeeLabel,
+            this.ScanValueLabel,
+            this.ScanValueLiteral});
+            this.NumbersPanel.Dpi = 254F;
+            this.NumbersPanel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 909.9999F);
+            this.NumbersPanel.Name = "NumbersPanel";
+            this.NumbersPanel.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+            this.NumbersPanel.SizeF = new System.Drawing.SizeF(530F, 195F);
+            this.NumbersPanel.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 30, 0, 254F);
+            this.NumbersPanel.SnapLinePadding = new DevExpress.XtraPrinting.PaddingInfo(10, 10, 10, 10, 254F);
+            this.NumbersPanel.StylePriority.UseBorders = false;
+            this.NumbersPanel.StylePriority.UseBorderWidth = false;
+            this.NumbersPanel.StylePriority.UsePadding = false;
+            // 
+            // PaidTotalLabel
+            // 
+            this.PaidTotalLabel.Borders = DevExpress.XtraPrinting.BorderSide.Top;
+            this.PaidTotalLabel.Dpi = 254F;
+            this.PaidTotalLabel.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+            this.PaidTotalLabel.LocationFloat = new DevExpress.Utils.PointFloat(340.0001F, 134.9999F);
+            this.PaidTotalLabel.Name = "PaidTotalLabel";
+            this.PaidTotalLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.PaidTotalLabel.SizeF = new System.Drawing.SizeF(180F, 50F);
+            this.PaidTotalLabel.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 5, 0, 254F);
+            this.PaidTotalLabel.StylePriority.UseBorders = false;
+            this.PaidTotalLabel.StylePriority.UseFont = false;
+            this.PaidTotalLabel.StylePriority.UsePadding = false;
+            this.PaidTotalLabel.StylePriority.UseTextAlignment = false;
+            this.PaidTotalLabel.Text = "0,00 €";
+            this.PaidTotalLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            // 
+            // PaidTotalLiteral
+            // 
+            this.PaidTotalLiteral.Borders = DevExpress.XtraPrinting.BorderSide.Top;
+            this.PaidTotalLiteral.Dpi = 254F;
+            this.PaidTotalLiteral.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+            this.PaidTotalLiteral.LocationFloat = new DevExpress.Utils.PointFloat(10.00011F, 135F);
+            this.PaidTotalLiteral.Name = "PaidTotalLiteral";
+            this.PaidTotalLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.PaidTotalLiteral.SizeF = new System.Drawing.SizeF(330F, 50F);
+            this.PaidTotalLiteral.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 5, 0, 254F);
+            this.PaidTotalLiteral.StylePriority.UseBorders = false;
+            this.PaidTotalLiteral.StylePriority.UseFont = false;
+            this.PaidTotalLiteral.StylePriority.UsePadding = false;
+            this.PaidTotalLiteral.StylePriority.UseTextAlignment = false;
+            this.PaidTotalLiteral.Text = "ΣΥΝΟΛΟ";
+            this.PaidTotalLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            // 
+            // ScanFeeTaxLiteral
+            // 
+            this.ScanFeeTaxLiteral.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.ScanFeeTaxLiteral.Dpi = 254F;
+            this.ScanFeeTaxLiteral.Font = new System.Drawing.Font("Arial", 9F);
+            this.ScanFeeTaxLiteral.LocationFloat = new DevExpress.Utils.PointFloat(10.00002F, 90F);
+            this.ScanFeeTaxLiteral.Name = "ScanFeeTaxLiteral";
+            this.ScanFeeTaxLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.ScanFeeTaxLiteral.SizeF = new System.Drawing.SizeF(330F, 40F);
+            this.ScanFeeTaxLiteral.StylePriority.UseBorders = false;
+            this.ScanFeeTaxLiteral.StylePriority.UseFont = false;
+            this.ScanFeeTaxLiteral.StylePriority.UsePadding = false;
+            this.ScanFeeTaxLiteral.StylePriority.UseTextAlignment = false;
+            this.ScanFeeTaxLiteral.Text = "ΦΠΑ ΠΡΟΜΗΘΕΙΑΣ";
+            this.ScanFeeTaxLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            // 
+            // ScanFeeTaxLabel
+            // 
+            this.ScanFeeTaxLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.ScanFeeTaxLabel.Dpi = 254F;
+            this.ScanFeeTaxLabel.Font = new System.Drawing.Font("Arial", 9F);
+            this.ScanFeeTaxLabel.LocationFloat = new DevExpress.Utils.PointFloat(340.0001F, 89.99992F);
+            this.ScanFeeTaxLabel.Name = "ScanFeeTaxLabel";
+            this.ScanFeeTaxLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.ScanFeeTaxLabel.SizeF = new System.Drawing.SizeF(180F, 40F);
+            this.ScanFeeTaxLabel.StylePriority.UseBorders = false;
+            this.ScanFeeTaxLabel.StylePriority.UseFont = false;
+            this.ScanFeeTaxLabel.StylePriority.UsePadding = false;
+            this.ScanFeeTaxLabel.StylePriority.UseTextAlignment = false;
+            this.ScanFeeTaxLabel.Text = "0,00 €";
+            this.ScanFeeTaxLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            // 
+            // ScanFeeLiteral
+            // 
+            this.ScanFeeLiteral.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
+            this.ScanFeeLiteral.Dpi = 254F;
+            this.ScanFeeLiteral.Font = new System.Drawing.Font("Arial", 9F);
+            this.ScanFeeLiteral.LocationFloat = new DevExpress.Utils.PointFloat(10.00002F, 49.99986F);
+            this.ScanFeeLiteral.Name = "ScanFeeLiteral";
+            this.ScanFeeLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.ScanFeeLiteral.SizeF = new System.Drawing.SizeF(330F, 40F);
+            this.ScanFeeLiteral.StylePriority.UseBorders = false;
+            this.ScanFeeLiteral.StylePriority.UseFont = false;
+            this.ScanFeeLiteral.StylePriority.UsePadding = false;
+            this.ScanFeeLiteral.StylePriority.UseTextAlignment = false;
+            this.ScanFeeLiteral.Text = "ΠΡΟΜΗΘΕΙΑ";
+            this.ScanFeeLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            // 
+            // ScanFeeLabel
+            // 
+            this.ScanFeeLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.ScanFeeLabel.Dpi = 254F;
+            this.ScanFeeLabel.Font = new System.Drawing.Font("Arial", 9F);
+            this.ScanFeeLabel.LocationFloat = new DevExpress.Utils.PointFloat(340.0001F, 50.00002F);
+            this.ScanFeeLabel.Name = "ScanFeeLabel";
+            this.ScanFeeLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.ScanFeeLabel.SizeF = new System.Drawing.SizeF(180F, 40F);
+            this.ScanFeeLabel.StylePriority.UseBorders = false;
+            this.ScanFeeLabel.StylePriority.UseFont = false;
+            this.ScanFeeLabel.StylePriority.UsePadding = false;
+            this.ScanFeeLabel.StylePriority.UseTextAlignment = false;
+            this.ScanFeeLabel.Text = "0,00 €";
+            this.ScanFeeLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            // 
+            // ScanValueLabel
+            // 
+            this.ScanValueLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.ScanValueLabel.Dpi = 254F;
+            this.ScanValueLabel.Font = new System.Drawing.Font("Arial", 9F);
+            this.ScanValueLabel.LocationFloat = new DevExpress.Utils.PointFloat(340.0001F, 10F);
+            this.ScanValueLabel.Name = "ScanValueLabel";
+            this.ScanValueLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.ScanValueLabel.SizeF = new System.Drawing.SizeF(180F, 40F);
+            this.ScanValueLabel.StylePriority.UseBorders = false;
+            this.ScanValueLabel.StylePriority.UseFont = false;
+            this.ScanValueLabel.StylePriority.UsePadding = false;
+            this.ScanValueLabel.StylePriority.UseTextAlignment = false;
+            this.ScanValueLabel.Text = "0,00 €";
+            this.ScanValueLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            // 
+            // ScanValueLiteral
+            // 
+            this.ScanValueLiteral.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.ScanValueLiteral.Dpi = 254F;
+            this.ScanValueLiteral.Font = new System.Drawing.Font("Arial", 9F);
+            this.ScanValueLiteral.LocationFloat = new DevExpress.Utils.PointFloat(10.00002F, 9.999878F);
+            this.ScanValueLiteral.Name = "ScanValueLiteral";
+            this.ScanValueLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.ScanValueLiteral.SizeF = new System.Drawing.SizeF(330F, 40F);
+            this.ScanValueLiteral.StylePriority.UseBorders = false;
+            this.ScanValueLiteral.StylePriority.UseFont = false;
+            this.ScanValueLiteral.StylePriority.UsePadding = false;
+            this.ScanValueLiteral.StylePriority.UseTextAlignment = false;
+            this.ScanValueLiteral.Text = "ΠΟΣΟ";
+            this.ScanValueLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+            // 
+            // ReceiptBarCode
+            // 
+            this.ReceiptBarCode.Alignment = DevExpress.XtraPrinting.TextAlignment.BottomCenter;
+            this.ReceiptBarCode.AutoModule = true;
+            this.ReceiptBarCode.Dpi = 254F;
+            this.ReceiptBarCode.Font = new System.Drawing.Font("Arial", 9F);
+            this.ReceiptBarCode.LocationFloat = new DevExpress.Utils.PointFloat(0F, 259.9999F);
+            this.ReceiptBarCode.Module = 4.08F;
+            this.ReceiptBarCode.Name = "ReceiptBarCode";
+            this.ReceiptBarCode.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.ReceiptBarCode.SizeF = new System.Drawing.SizeF(530F, 130F);
+            this.ReceiptBarCode.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 10, 0, 254F);
+            this.ReceiptBarCode.StylePriority.UseFont = false;
+            this.ReceiptBarCode.StylePriority.UsePadding = false;
+            this.ReceiptBarCode.StylePriority.UseTextAlignment = false;
+            code128Generator1.CharacterSet = DevExpress.XtraPrinting.BarCode.Code128Charset.CharsetA;
+            this.ReceiptBarCode.Symbology = code128Generator1;
+            this.ReceiptBarCode.Text = "1234567890";
+            // 
+            // HeaderLabel
+            // 
+            this.HeaderLabel.CanShrink = true;
+            this.HeaderLabel.Dpi = 254F;
+            this.HeaderLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold);
+            this.HeaderLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 420F);
+            this.HeaderLabel.Name = "HeaderLabel";
+            this.HeaderLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 0, 0, 0, 254F);
+            this.HeaderLabel.SizeF = new System.Drawing.SizeF(530F, 60.00003F);
+            this.HeaderLabel.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 30, 0, 254F);
+            this.HeaderLabel.StylePriority.UseFont = false;
+            this.HeaderLabel.StylePriority.UsePadding = false;
+            this.HeaderLabel.StylePriority.UseTextAlignment = false;
+            this.HeaderLabel.Text = "ΑΠΟΔΕΙΞΗ ΠΛΗΡΩΜΗΣ";
+            this.HeaderLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopCenter;
+            // 
+            // LogoPictureBox
+            // 
+            this.LogoPictureBox.Dpi = 254F;
+            this.LogoPictureBox.LocationFloat = new DevExpress.Utils.PointFloat(0F, 609.9999F);
+            this.LogoPictureBox.Name = "LogoPictureBox";
+            this.LogoPictureBox.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.LogoPictureBox.SizeF = new System.Drawing.SizeF(530.0001F, 150.9999F);
+            this.LogoPictureBox.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 10, 0, 254F);
+            this.LogoPictureBox.StylePriority.UsePadding = false;
+            // 
+            // StoreNameLabel
+            // 
+            this.StoreNameLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+            this.StoreNameLabel.CanShrink = true;
+            this.StoreNameLabel.Dpi = 254F;
+            this.StoreNameLabel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold);
+            this.StoreNameLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 159.9999F);
+            this.StoreNameLabel.Name = "StoreNameLabel";
+            this.StoreNameLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+            this.StoreNameLabel.SizeF = new System.Drawing.SizeF(530.0001F, 50.00003F);
+            this.StoreNameLabel.StylePriority.UseBorders = false;
+            this.StoreNameLabel.StylePriority.UseFont = false;
+            this.StoreNameLabel.StylePriority.UseTextAlignment = false;
+            this.StoreNameLabel.Text = "StoreNameLabel";
+            this.StoreNameLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+            // 
+            // ProviderPictureBox
+            // 
+            this.ProviderPictureBox.Dpi = 254F;
+            this.ProviderPictureBox.Image = ((System.Drawing.Image)(resources.GetObject("ProviderPictureBox.Image")));
+            this.ProviderPictureBox.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+            this.ProviderPictureBox.Name = "ProviderPictureBox";
+            this.ProviderPictureBox.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+            this.ProviderPictureBox.SizeF = new System.Drawing.SizeF(530F, 110F);
+            this.ProviderPictureBox.StylePriority.UsePadding = false;
+            // 
+            // BillingReceipt
+            // 
+            this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail,
+            this.TopMargin,
+            this.BottomMargin,
+            this.ReportHeader});
+            this.Dpi = 254F;
+            this.DrawGrid = false;
+            this.Font = new System.Drawing.Font("Times New Roman", 8.25F);
+            this.Margins = new System.Drawing.Printing.Margins(5, 5, 0, 0);
+            this.PageHeight = 2969;
+            this.PageWidth = 2101;
+            this.PaperKind = System.Drawing.Printing.PaperKind.A4;
+            this.ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
+            this.ShowPrintMarginsWarning = false;
+            this.ShowPrintStatusDialog = false;
+            this.SnapGridSize = 31.75F;
+            this.Version = "9.3";
+            this.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.Report_BeforePrint);
+            ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+
+        }
+
+        #endregion
+
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private DevExpress.XtraReports.UI.DetailBand Detail;
+        private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
+        private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
+        private DevExpress.XtraReports.UI.ReportHeaderBand ReportHeader;
+        private DevExpress.XtraReports.UI.XRPanel ContainerPanel;
+        private DevExpress.XtraReports.UI.XRPictureBox ProviderPictureBox;
+        private DevExpress.XtraReports.UI.XRLabel HeaderLabel;
+        private DevExpress.XtraReports.UI.XRPictureBox LogoPictureBox;
+        private DevExpress.XtraReports.UI.XRLabel StoreNameLabel;
+        private DevExpress.XtraReports.UI.XRBarCode ReceiptBarCode;
+        private DevExpress.XtraReports.UI.XRPanel NumbersPanel;
+        private DevExpress.XtraReports.UI.XRLabel ScanValueLiteral;
+        private DevExpress.XtraReports.UI.XRLabel PaidTotalLabel;
+        private DevExpress.XtraReports.UI.XRLabel PaidTotalLiteral;
+        private DevExpress.XtraReports.UI.XRLabel ScanFeeTaxLiteral;
+        private DevExpress.XtraReports.UI.XRLabel ScanFeeTaxLabel;
+        private DevExpress.XtraReports.UI.XRLabel ScanFeeLiteral;
+        private DevExpress.XtraReports.UI.XRLabel ScanFeeLabel;
+        private DevExpress.XtraReports.UI.XRLabel ScanValueLabel;
+        private DevExpress.XtraReports.UI.XRLabel CommissionInfoLabel;
+        private DevExpress.XtraReports.UI.XRLabel StoreLiteral;
+        private DevExpress.XtraReports.UI.XRLabel SupplyNumberLiteral;
+        private DevExpress.XtraReports.UI.XRLabel SupplyNumberLabel;
+        private DevExpress.XtraReports.UI.XRLabel SignatureLabel1;
+        private DevExpress.XtraReports.UI.XRPanel SignaturePanel;
+        private DevExpress.XtraReports.UI.XRPanel TransactionPanel;
+        private DevExpress.XtraReports.UI.XRLabel TranIdLabel;
+        private DevExpress.XtraReports.UI.XRLabel TranIdLiteral;
+        private DevExpress.XtraReports.UI.XRLabel DateLiteral;
+        private DevExpress.XtraReports.UI.XRLabel TimeLiteral;
+        private DevExpress.XtraReports.UI.XRLabel DateLabel;
+        private DevExpress.XtraReports.UI.XRLabel TimeLabel;
+        private DevExpress.XtraReports.UI.XRLabel ProviderLabel;
+        private DevExpress.XtraReports.UI.XRLabel ProviderLiteral;
+        private DevExpress.XtraReports.UI.XRLabel StoreDetailsLabel;
+    }
+}

@@ -1,0 +1,826 @@
+namespace PeldeTra
+{
+	using System;
+	using System.Collections.Generic;
+	using System.ComponentModel;
+	using System.Drawing;
+	using System.Drawing.Printing;
+	using System.Linq;
+	using System.Windows.Forms;
+	using DevExpress.XtraEditors;
+	using DevExpress.XtraPrinting;
+	using DevExpress.XtraReports.UI;
+	using log4net;
+	using IxveliaProductsXml.Products;
+	using IxveliaRetail_Common;
+	
+	/// <summary>
+	/// All content sits in ReportHeader and the Detail band is hidden, so the receipt prints as a
+	/// single fixed block.
+	/// </summary>
+	public class ParkPalPaymentReceipt : XtraReport
+	{
+		Item product;
+		ParkPalOnlineResult parkPalPaymentResult;
+
+		string transactionDate;
+		string transactionTime;
+
+		DevExpress.XtraReports.UI.DetailBand Detail;
+		DevExpress.XtraReports.UI.TopMarginBand TopMargin;
+		DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
+		DevExpress.XtraReports.UI.ReportHeaderBand ReportHeader;
+
+		DevExpress.XtraReports.UI.XRPanel ContainerPanel;
+		DevExpress.XtraReports.UI.XRPictureBox ProviderPictureBox;
+		
+		#region labels
+		DevExpress.XtraReports.UI.XRLabel HeaderLabel;
+		DevExpress.XtraReports.UI.XRLabel StoreNameLabel;
+		DevExpress.XtraReports.UI.XRLabel StoreLiteral;
+		#endregion
+
+		#region transaction panel
+		DevExpress.XtraReports.UI.XRPanel TransactionPanel;
+		DevExpress.XtraReports.UI.XRLabel TranIdLabel;
+		DevExpress.XtraReports.UI.XRLabel TranIdLiteral;
+		DevExpress.XtraReports.UI.XRLabel DateLiteral;
+		DevExpress.XtraReports.UI.XRLabel DateLabel;
+		DevExpress.XtraReports.UI.XRLabel TimeLabel;
+		#endregion
+
+		#region panel 2
+		DevExpress.XtraReports.UI.XRLabel StoreDetailsLabel;
+		DevExpress.XtraReports.UI.XRLabel lblVivaInfo;
+		DevExpress.XtraReports.UI.XRPictureBox LogoPictureBox;
+		DevExpress.XtraReports.UI.XRLabel lblPlateNumberLiteral;
+		DevExpress.XtraReports.UI.XRLabel lblDisclaimer;
+		DevExpress.XtraReports.UI.XRLabel xrLabel2;
+		DevExpress.XtraReports.UI.XRLabel TimeLiteral;
+		DevExpress.XtraReports.UI.XRLabel xrLabel3;
+		DevExpress.XtraReports.UI.XRLabel xrLabel1;
+		#endregion
+		
+		/* DESIGN */
+		private DevExpress.XtraReports.UI.XRLabel lblSectorLiteral;
+		private DevExpress.XtraReports.UI.XRLabel lblPlateNumber;
+		private DevExpress.XtraReports.UI.XRLabel xrLabel4;
+		private DevExpress.XtraReports.UI.XRLabel lblDateTimeLiteral;
+		private DevExpress.XtraReports.UI.XRLabel lblSector;
+		private DevExpress.XtraReports.UI.XRLabel xrLabel7;
+		private DevExpress.XtraReports.UI.XRLabel lblDate;
+		private DevExpress.XtraReports.UI.XRLabel lblTime;
+		private DevExpress.XtraReports.UI.XRLabel lblCost;
+		
+		/* FLAGS */
+		bool secondReceipt;
+		/// <summary>
+		/// This is read only in BeforePrint, so set it before printing. When true, the plate and
+		/// zone rows are left out.
+		/// </summary>
+		public bool SecondReceipt { get { return this.secondReceipt; } set { this.secondReceipt = value; } }
+
+		private System.ComponentModel.IContainer components = null;
+		
+		public ParkPalPaymentReceipt(
+			Item product, 
+			string transactionDate,
+			string transactionTime,
+			ParkPalOnlineResult parkPalResult)
+		{
+			if (product == null) throw new ArgumentNullException("product");
+			if (parkPalResult == null) throw new ArgumentNullException("parkPalPaymentResult");
+
+			// This must run before the margin, scale and printer settings below, because it
+			// assigns Margins itself and would overwrite them.
+			InitializeComponent();
+
+			this.product = product;
+			this.transactionDate = transactionDate;
+			this.transactionTime = transactionTime;
+			this.parkPalPaymentResult = parkPalResult;
+
+			// fix printer margins and scale factor
+			this.Margins.Left = Math.Max(IxveliaRetailSettings.TopupPrinterMargin, 0);
+			// The scale setting is a percentage with a floor of 50 and no ceiling: 80 gives 0.8,
+			// while 30 or a negative value gives 0.5.
+			this.PrintingSystem.Document.ScaleFactor = Math.Max(IxveliaRetailSettings.TopupPrinterScaleFactor, 50) / 100f;
+
+			// select the appropriate printer
+			this.PrinterName = IxveliaRetailSettings.TopupPrinter;
+		}
+
+		/// <summary>
+		/// Runs on every print, so store settings are read fresh each time rather than at
+		/// construction.
+		/// </summary>
+		private void Report_BeforePrint(object sender, System.Drawing.Printing.PrintEventArgs e)
+		{
+			this.StoreNameLabel.Text = IxveliaRetailSettings.TerminalType;
+
+			#region store details
+			// Empty settings are turned into null so the ?? chains below skip them.
+			string storeAddress = string.IsNullOrEmpty(IxveliaRetailSettings.Store_Address1) ? null : IxveliaRetailSettings.Store_Address1;
+			string storeAddressExtra = string.IsNullOrEmpty(IxveliaRetailSettings.Store_Address2) ? null : IxveliaRetailSettings.Store_Address2;
+			string storeCity = string.IsNullOrEmpty(IxveliaRetailSettings.City_Descr) ? null : IxveliaRetailSettings.City_Descr;
+			string storePhone = string.IsNullOrEmpty(IxveliaRetailSettings.Store_Telephone1) ? null : IxveliaRetailSettings.Store_Telephone1;
+			string storePhoneExtra = string.IsNullOrEmpty(IxveliaRetailSettings.Store_Telephone2) ? null : IxveliaRetailSettings.Store_Telephone2;
+	
+			// If both address lines are empty, the city and phone are not printed either, even
+			// when they are set.
+			if (storeAddress == null && storeAddressExtra == null)
+			{
+				this.StoreDetailsLabel.Text = "";
+			}
+			else
+			{
+				// Address1 is preferred over Address2, and Telephone1 over Telephone2. For
+				// example, "A1", city "C" and phone "P" give "A1 - C\r\nΤΗΛ. P". With the phone
+				// flag on and no phone set, "-" is printed.
+				this.StoreDetailsLabel.Text =
+					(storeAddress ?? storeAddressExtra) +
+					((storeCity != null) ? " - " + storeCity : "") +
+					(IxveliaRetailSettings.TopupPhoneInReceipt ? ("\r\nΤΗΛ. " + (storePhone ?? storePhoneExtra ?? "-")) : "");
+			}
+			#endregion
+
+			#region logo
+
+			// The product's own Logo wins, and the resource lookup by LogoKey is the fallback.
+			Bitmap productLogo = product.Logo ?? IxveliaProductsXml.Resources.GetTopupLogo(product.LogoKey);
+
+			if (productLogo != null)
+			{
+				LogoPictureBox.Image = productLogo;
+			}
+			else
+			{
+				LogoPictureBox.Visible = false;
+				IxveliaUI.MoveUpControlsBelowRemovedControl(LogoPictureBox);
+			}
+			#endregion
+
+			#region plate number
+			lblPlateNumber.Text = Utils.IsNullOrEmpty(this.parkPalPaymentResult.plateNo, "(Κενό)");
+
+			if (!this.secondReceipt)
+			{
+				lblPlateNumber.Text = Utils.IsNullOrEmpty(this.parkPalPaymentResult.plateNo, "(Κενό)");
+			}
+			else
+			{
+				lblPlateNumber.Visible = false;
+				lblPlateNumberLiteral.Visible = false;
+
+				IxveliaUI.MoveUpControlsBelowRemovedControl(lblPlateNumber);
+				IxveliaUI.MoveUpControlsBelowRemovedControl(lblPlateNumberLiteral);
+			}
+			#endregion
+			
+			#region sector
+			lblSector.Text = Utils.IsNullOrEmpty(this.parkPalPaymentResult.pZone, "(Κενό)");
+
+			if (!this.secondReceipt)
+			{
+				lblSector.Text = Utils.IsNullOrEmpty(this.parkPalPaymentResult.pZone, "(Κενό)");
+			}
+			else
+			{
+				lblSector.Visible = false;
+				lblSectorLiteral.Visible = false;
+
+				IxveliaUI.MoveUpControlsBelowRemovedControl(lblSector);
+				IxveliaUI.MoveUpControlsBelowRemovedControl(lblSectorLiteral);
+			}
+			#endregion
+			
+			
+			#region parking time and cost
+			lblDate.Text = Utils.IsNullOrEmpty(this.transactionDate, "(Κενό)");
+			// This row shows the parking duration from the result, not the transaction time, which
+			// goes to TimeLabel.
+			lblTime.Text = Utils.IsNullOrEmpty(this.parkPalPaymentResult.duration, "(Κενό)");
+			// The amount is formatted with the current culture. For example, 1234.5 gives
+			// "1,234.50 €" under en-US and "1.234,50 €" under el-GR.
+			lblCost.Text = Utils.IsNullOrEmpty(this.parkPalPaymentResult.amount.ToString("#,0.00") + " €" , "(Κενό)");
+			#endregion
+
+			#region transaction data
+
+			this.DateLabel.Text = Utils.IsNullOrEmpty(this.transactionDate, "(Κενό)");
+			this.TimeLabel.Text = Utils.IsNullOrEmpty(this.transactionTime, "(Κενό)");
+
+			this.TranIdLabel.Text = Utils.IsNullOrEmpty(this.parkPalPaymentResult.transactionId.ToString(), "(Κενό)");
+			#endregion
+
+
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Component Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ParkPalPaymentReceipt));
+			this.Detail = new DevExpress.XtraReports.UI.DetailBand();
+			this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
+			this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
+			this.ReportHeader = new DevExpress.XtraReports.UI.ReportHeaderBand();
+			this.ContainerPanel = new DevExpress.XtraReports.UI.XRPanel();
+			this.lblCost = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel7 = new DevExpress.XtraReports.UI.XRLabel();
+			this.lblDate = new DevExpress.XtraReports.UI.XRLabel();
+			this.lblTime = new DevExpress.XtraReports.UI.XRLabel();
+			this.lblDateTimeLiteral = new DevExpress.XtraReports.UI.XRLabel();
+			this.lblSector = new DevExpress.XtraReports.UI.XRLabel();
+			this.lblSectorLiteral = new DevExpress.XtraReports.UI.XRLabel();
+			this.lblPlateNumber = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel4 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel3 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel1 = new DevExpress.XtraReports.UI.XRLabel();
+			this.xrLabel2 = new DevExpress.XtraReports.UI.XRLabel();
+			this.lblDisclaimer = new DevExpress.XtraReports.UI.XRLabel();
+			this.lblPlateNumberLiteral = new DevExpress.XtraReports.UI.XRLabel();
+			this.LogoPictureBox = new DevExpress.XtraReports.UI.XRPictureBox();
+			this.lblVivaInfo = new DevExpress.XtraReports.UI.XRLabel();
+			this.StoreDetailsLabel = new DevExpress.XtraReports.UI.XRLabel();
+			this.TransactionPanel = new DevExpress.XtraReports.UI.XRPanel();
+			this.TranIdLabel = new DevExpress.XtraReports.UI.XRLabel();
+			this.TranIdLiteral = new DevExpress.XtraReports.UI.XRLabel();
+			this.DateLiteral = new DevExpress.XtraReports.UI.XRLabel();
+			this.TimeLiteral = new DevExpress.XtraReports.UI.XRLabel();
+			this.DateLabel = new DevExpress.XtraReports.UI.XRLabel();
+			this.TimeLabel = new DevExpress.XtraReports.UI.XRLabel();
+			this.StoreLiteral = new DevExpress.XtraReports.UI.XRLabel();
+			this.HeaderLabel = new DevExpress.XtraReports.UI.XRLabel();
+			this.StoreNameLabel = new DevExpress.XtraReports.UI.XRLabel();
+			this.ProviderPictureBox = new DevExpress.XtraReports.UI.XRPictureBox();
+			((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+			// 
+			// Detail
+			// 
+			this.Detail.Dpi = 254F;
+			this.Detail.HeightF = 0F;
+			this.Detail.Name = "Detail";
+			this.Detail.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+			this.Detail.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+			this.Detail.Visible = false;
+			// 
+			// TopMargin
+			// 
+			this.TopMargin.Dpi = 254F;
+			this.TopMargin.HeightF = 0F;
+			this.TopMargin.Name = "TopMargin";
+			this.TopMargin.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+			this.TopMargin.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+			// 
+			// BottomMargin
+			// 
+			this.BottomMargin.Dpi = 254F;
+			this.BottomMargin.HeightF = 0F;
+			this.BottomMargin.Name = "BottomMargin";
+			this.BottomMargin.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+			this.BottomMargin.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+			// 
+			// ReportHeader
+			// 
+			this.ReportHeader.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.ContainerPanel});
+			this.ReportHeader.Dpi = 254F;
+			this.ReportHeader.HeightF = 2400F;
+			this.ReportHeader.Name = "ReportHeader";
+			this.ReportHeader.SnapLinePadding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+			// 
+			// ContainerPanel
+			// 
+			this.ContainerPanel.BorderWidth = 2;
+			this.ContainerPanel.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.lblCost,
+            this.xrLabel7,
+            this.lblDate,
+            this.lblTime,
+            this.lblDateTimeLiteral,
+            this.lblSector,
+            this.lblSectorLiteral,
+            this.lblPlateNumber,
+            this.xrLabel4,
+            this.xrLabel3,
+            this.xrLabel1,
+            this.xrLabel2,
+            this.lblDisclaimer,
+            this.lblPlateNumberLiteral,
+            this.LogoPictureBox,
+            this.lblVivaInfo,
+            this.StoreDetailsLabel,
+            this.TransactionPanel,
+            this.StoreLiteral,
+            this.HeaderLabel,
+            this.StoreNameLabel,
+            this.ProviderPictureBox});
+			this.ContainerPanel.Dpi = 254F;
+			this.ContainerPanel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+			this.ContainerPanel.Name = "ContainerPanel";
+			this.ContainerPanel.SizeF = new System.Drawing.SizeF(1200F, 1841.729F);
+			this.ContainerPanel.SnapLinePadding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+			this.ContainerPanel.StylePriority.UseBorderWidth = false;
+			this.ContainerPanel.StylePriority.UsePadding = false;
+			// 
+			// lblCost
+			// 
+			this.lblCost.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.lblCost.Dpi = 254F;
+			this.lblCost.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.lblCost.LocationFloat = new DevExpress.Utils.PointFloat(0.005975088F, 1190.543F);
+			this.lblCost.Name = "lblCost";
+			this.lblCost.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.lblCost.SizeF = new System.Drawing.SizeF(530.0001F, 39.99994F);
+			this.lblCost.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 20, 0, 254F);
+			this.lblCost.StylePriority.UseBorders = false;
+			this.lblCost.StylePriority.UseFont = false;
+			this.lblCost.StylePriority.UseTextAlignment = false;
+			this.lblCost.Text = "COST";
+			this.lblCost.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+			// 
+			// xrLabel7
+			// 
+			this.xrLabel7.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.xrLabel7.Dpi = 254F;
+			this.xrLabel7.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.xrLabel7.LocationFloat = new DevExpress.Utils.PointFloat(0.003229777F, 1136.854F);
+			this.xrLabel7.Name = "xrLabel7";
+			this.xrLabel7.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.xrLabel7.SizeF = new System.Drawing.SizeF(530.0001F, 45.29163F);
+			this.xrLabel7.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 20, 0, 254F);
+			this.xrLabel7.StylePriority.UseBorders = false;
+			this.xrLabel7.StylePriority.UseFont = false;
+			this.xrLabel7.StylePriority.UseTextAlignment = false;
+			this.xrLabel7.Text = "Κόστος / Cost :";
+			this.xrLabel7.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+			// 
+			// lblDate
+			// 
+			this.lblDate.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.lblDate.Dpi = 254F;
+			this.lblDate.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.lblDate.LocationFloat = new DevExpress.Utils.PointFloat(0.003229777F, 1076.854F);
+			this.lblDate.Name = "lblDate";
+			this.lblDate.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.lblDate.SizeF = new System.Drawing.SizeF(530.0001F, 39.99994F);
+			this.lblDate.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 20, 0, 254F);
+			this.lblDate.StylePriority.UseBorders = false;
+			this.lblDate.StylePriority.UseFont = false;
+			this.lblDate.StylePriority.UseTextAlignment = false;
+			this.lblDate.Text = "DATE";
+			this.lblDate.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+			// 
+			// lblTime
+			// 
+			this.lblTime.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.lblTime.Dpi = 254F;
+			this.lblTime.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.lblTime.LocationFloat = new DevExpress.Utils.PointFloat(0.003229777F, 1029.229F);
+			this.lblTime.Name = "lblTime";
+			this.lblTime.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.lblTime.SizeF = new System.Drawing.SizeF(530.0001F, 39.99994F);
+			this.lblTime.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 20, 0, 254F);
+			this.lblTime.StylePriority.UseBorders = false;
+			this.lblTime.StylePriority.UseFont = false;
+			this.lblTime.StylePriority.UseTextAlignment = false;
+			this.lblTime.Text = "TIME";
+			this.lblTime.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+			// 
+			// lblDateTimeLiteral
+			// 
+			this.lblDateTimeLiteral.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.lblDateTimeLiteral.Dpi = 254F;
+			this.lblDateTimeLiteral.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.lblDateTimeLiteral.LocationFloat = new DevExpress.Utils.PointFloat(0.003229777F, 950.1041F);
+			this.lblDateTimeLiteral.Name = "lblDateTimeLiteral";
+			this.lblDateTimeLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.lblDateTimeLiteral.SizeF = new System.Drawing.SizeF(530.0001F, 74.39569F);
+			this.lblDateTimeLiteral.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 20, 0, 254F);
+			this.lblDateTimeLiteral.StylePriority.UseBorders = false;
+			this.lblDateTimeLiteral.StylePriority.UseFont = false;
+			this.lblDateTimeLiteral.StylePriority.UseTextAlignment = false;
+			this.lblDateTimeLiteral.Text = "Ωρα ισχύος στάθμευσης / Valid parking time:";
+			this.lblDateTimeLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+			// 
+			// lblSector
+			// 
+			this.lblSector.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.lblSector.Dpi = 254F;
+			this.lblSector.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.lblSector.LocationFloat = new DevExpress.Utils.PointFloat(0F, 890.1042F);
+			this.lblSector.Name = "lblSector";
+			this.lblSector.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.lblSector.SizeF = new System.Drawing.SizeF(530.0001F, 39.99994F);
+			this.lblSector.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 20, 0, 254F);
+			this.lblSector.StylePriority.UseBorders = false;
+			this.lblSector.StylePriority.UseFont = false;
+			this.lblSector.StylePriority.UseTextAlignment = false;
+			this.lblSector.Text = "SECTOR";
+			this.lblSector.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+			// 
+			// lblSectorLiteral
+			// 
+			this.lblSectorLiteral.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.lblSectorLiteral.Dpi = 254F;
+			this.lblSectorLiteral.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.lblSectorLiteral.LocationFloat = new DevExpress.Utils.PointFloat(0F, 832.4996F);
+			this.lblSectorLiteral.Name = "lblSectorLiteral";
+			this.lblSectorLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.lblSectorLiteral.SizeF = new System.Drawing.SizeF(530.0001F, 45.2915F);
+			this.lblSectorLiteral.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 20, 0, 254F);
+			this.lblSectorLiteral.StylePriority.UseBorders = false;
+			this.lblSectorLiteral.StylePriority.UseFont = false;
+			this.lblSectorLiteral.StylePriority.UseTextAlignment = false;
+			this.lblSectorLiteral.Text = "Τομέας / Sector :";
+			this.lblSectorLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+			// 
+			// lblPlateNumber
+			// 
+			this.lblPlateNumber.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.lblPlateNumber.Dpi = 254F;
+			this.lblPlateNumber.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.lblPlateNumber.LocationFloat = new DevExpress.Utils.PointFloat(0F, 770.3956F);
+			this.lblPlateNumber.Name = "lblPlateNumber";
+			this.lblPlateNumber.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.lblPlateNumber.SizeF = new System.Drawing.SizeF(530.0001F, 39.99994F);
+			this.lblPlateNumber.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 20, 0, 254F);
+			this.lblPlateNumber.StylePriority.UseBorders = false;
+			this.lblPlateNumber.StylePriority.UseFont = false;
+			this.lblPlateNumber.StylePriority.UseTextAlignment = false;
+			this.lblPlateNumber.Text = "PLATE NUMBER";
+			this.lblPlateNumber.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+			// 
+			// xrLabel4
+			// 
+			this.xrLabel4.CanShrink = true;
+			this.xrLabel4.Dpi = 254F;
+			this.xrLabel4.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.xrLabel4.LocationFloat = new DevExpress.Utils.PointFloat(0.003229777F, 592.6667F);
+			this.xrLabel4.Name = "xrLabel4";
+			this.xrLabel4.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 0, 0, 0, 254F);
+			this.xrLabel4.SizeF = new System.Drawing.SizeF(530F, 49.99997F);
+			this.xrLabel4.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 50, 0, 254F);
+			this.xrLabel4.StylePriority.UseFont = false;
+			this.xrLabel4.StylePriority.UsePadding = false;
+			this.xrLabel4.StylePriority.UseTextAlignment = false;
+			this.xrLabel4.Text = "PARKING PAYMENT RECEIPT";
+			this.xrLabel4.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+			// 
+			// xrLabel3
+			// 
+			this.xrLabel3.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.xrLabel3.BorderWidth = 2;
+			this.xrLabel3.CanShrink = true;
+			this.xrLabel3.Dpi = 254F;
+			this.xrLabel3.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.xrLabel3.LocationFloat = new DevExpress.Utils.PointFloat(0.008720398F, 1610.772F);
+			this.xrLabel3.Multiline = true;
+			this.xrLabel3.Name = "xrLabel3";
+			this.xrLabel3.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 10, 0, 254F);
+			this.xrLabel3.SizeF = new System.Drawing.SizeF(529.9974F, 53.22888F);
+			this.xrLabel3.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 40, 0, 254F);
+			this.xrLabel3.StylePriority.UseBorders = false;
+			this.xrLabel3.StylePriority.UseBorderWidth = false;
+			this.xrLabel3.StylePriority.UseFont = false;
+			this.xrLabel3.StylePriority.UsePadding = false;
+			this.xrLabel3.StylePriority.UseTextAlignment = false;
+			this.xrLabel3.Text = "Ευχαριστούμε / Thank you";
+			this.xrLabel3.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+			// 
+			// xrLabel1
+			// 
+			this.xrLabel1.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.xrLabel1.BorderWidth = 2;
+			this.xrLabel1.CanShrink = true;
+			this.xrLabel1.Dpi = 254F;
+			this.xrLabel1.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.xrLabel1.LocationFloat = new DevExpress.Utils.PointFloat(0.003229777F, 1521.354F);
+			this.xrLabel1.Multiline = true;
+			this.xrLabel1.Name = "xrLabel1";
+			this.xrLabel1.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 10, 0, 254F);
+			this.xrLabel1.SizeF = new System.Drawing.SizeF(530.0001F, 82.33325F);
+			this.xrLabel1.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 40, 0, 254F);
+			this.xrLabel1.StylePriority.UseBorders = false;
+			this.xrLabel1.StylePriority.UseBorderWidth = false;
+			this.xrLabel1.StylePriority.UseFont = false;
+			this.xrLabel1.StylePriority.UsePadding = false;
+			this.xrLabel1.StylePriority.UseTextAlignment = false;
+			this.xrLabel1.Text = "For further assistance, please call the help desk: 210 000 0000";
+			this.xrLabel1.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+			// 
+			// xrLabel2
+			// 
+			this.xrLabel2.CanShrink = true;
+			this.xrLabel2.Dpi = 254F;
+			this.xrLabel2.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.xrLabel2.LocationFloat = new DevExpress.Utils.PointFloat(0F, 533.9582F);
+			this.xrLabel2.Name = "xrLabel2";
+			this.xrLabel2.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 0, 0, 0, 254F);
+			this.xrLabel2.SizeF = new System.Drawing.SizeF(530F, 49.99997F);
+			this.xrLabel2.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 50, 0, 254F);
+			this.xrLabel2.StylePriority.UseFont = false;
+			this.xrLabel2.StylePriority.UsePadding = false;
+			this.xrLabel2.StylePriority.UseTextAlignment = false;
+			this.xrLabel2.Text = "ΤΕΛΩΝ ΣΤΑΘΜΕΥΣΗΣ";
+			this.xrLabel2.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+			// 
+			// lblDisclaimer
+			// 
+			this.lblDisclaimer.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.lblDisclaimer.BorderWidth = 2;
+			this.lblDisclaimer.CanShrink = true;
+			this.lblDisclaimer.Dpi = 254F;
+			this.lblDisclaimer.Font = new System.Drawing.Font("Arial", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.lblDisclaimer.LocationFloat = new DevExpress.Utils.PointFloat(0F, 1433.022F);
+			this.lblDisclaimer.Multiline = true;
+			this.lblDisclaimer.Name = "lblDisclaimer";
+			this.lblDisclaimer.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 10, 0, 254F);
+			this.lblDisclaimer.SizeF = new System.Drawing.SizeF(530.0001F, 82.33325F);
+			this.lblDisclaimer.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 40, 0, 254F);
+			this.lblDisclaimer.StylePriority.UseBorders = false;
+			this.lblDisclaimer.StylePriority.UseBorderWidth = false;
+			this.lblDisclaimer.StylePriority.UseFont = false;
+			this.lblDisclaimer.StylePriority.UsePadding = false;
+			this.lblDisclaimer.StylePriority.UseTextAlignment = false;
+			this.lblDisclaimer.Text = "Για διευκρινίσεις, καλέστε τη γραμμή εξυπηρέτησης: 210 000 0000.";
+			this.lblDisclaimer.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+			// 
+			// lblPlateNumberLiteral
+			// 
+			this.lblPlateNumberLiteral.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.lblPlateNumberLiteral.Dpi = 254F;
+			this.lblPlateNumberLiteral.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.lblPlateNumberLiteral.LocationFloat = new DevExpress.Utils.PointFloat(0F, 680.9999F);
+			this.lblPlateNumberLiteral.Name = "lblPlateNumberLiteral";
+			this.lblPlateNumberLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.lblPlateNumberLiteral.SizeF = new System.Drawing.SizeF(530.0001F, 74.39569F);
+			this.lblPlateNumberLiteral.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 20, 0, 254F);
+			this.lblPlateNumberLiteral.StylePriority.UseBorders = false;
+			this.lblPlateNumberLiteral.StylePriority.UseFont = false;
+			this.lblPlateNumberLiteral.StylePriority.UseTextAlignment = false;
+			this.lblPlateNumberLiteral.Text = "Αριθμός Κυκλοφορίας / License plate number :";
+			this.lblPlateNumberLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+			// 
+			// LogoPictureBox
+			// 
+			this.LogoPictureBox.Dpi = 254F;
+			this.LogoPictureBox.LocationFloat = new DevExpress.Utils.PointFloat(0F, 279.9999F);
+			this.LogoPictureBox.Name = "LogoPictureBox";
+			this.LogoPictureBox.SizeF = new System.Drawing.SizeF(530F, 151F);
+			this.LogoPictureBox.Sizing = DevExpress.XtraPrinting.ImageSizeMode.AutoSize;
+			this.LogoPictureBox.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 30, 0, 254F);
+			// 
+			// lblVivaInfo
+			// 
+			this.lblVivaInfo.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.lblVivaInfo.BorderWidth = 2;
+			this.lblVivaInfo.CanShrink = true;
+			this.lblVivaInfo.Dpi = 254F;
+			this.lblVivaInfo.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.lblVivaInfo.LocationFloat = new DevExpress.Utils.PointFloat(0.005975088F, 1252.022F);
+			this.lblVivaInfo.Multiline = true;
+			this.lblVivaInfo.Name = "lblVivaInfo";
+			this.lblVivaInfo.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 10, 0, 254F);
+			this.lblVivaInfo.SizeF = new System.Drawing.SizeF(530.0001F, 174.9376F);
+			this.lblVivaInfo.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 40, 0, 254F);
+			this.lblVivaInfo.StylePriority.UseBorders = false;
+			this.lblVivaInfo.StylePriority.UseBorderWidth = false;
+			this.lblVivaInfo.StylePriority.UseFont = false;
+			this.lblVivaInfo.StylePriority.UsePadding = false;
+			this.lblVivaInfo.StylePriority.UseTextAlignment = false;
+			this.lblVivaInfo.Text = "Δε χρειάζεται να τοποθετήσετε την παρούσα απόδειξη στο αυτοκίνητό σας. Η στάθμευσή" +
+    " σας έχει ήδη νομιμοποιηθεί ηλεκτρονικά!";
+			this.lblVivaInfo.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+			// 
+			// StoreDetailsLabel
+			// 
+			this.StoreDetailsLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.StoreDetailsLabel.BorderWidth = 2;
+			this.StoreDetailsLabel.CanShrink = true;
+			this.StoreDetailsLabel.Dpi = 254F;
+			this.StoreDetailsLabel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.StoreDetailsLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 210F);
+			this.StoreDetailsLabel.Multiline = true;
+			this.StoreDetailsLabel.Name = "StoreDetailsLabel";
+			this.StoreDetailsLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.StoreDetailsLabel.SizeF = new System.Drawing.SizeF(530.0001F, 39.99995F);
+			this.StoreDetailsLabel.StylePriority.UseBorders = false;
+			this.StoreDetailsLabel.StylePriority.UseBorderWidth = false;
+			this.StoreDetailsLabel.StylePriority.UseFont = false;
+			this.StoreDetailsLabel.StylePriority.UseTextAlignment = false;
+			this.StoreDetailsLabel.Text = "StoreDetailsLabel";
+			this.StoreDetailsLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+			// 
+			// TransactionPanel
+			// 
+			this.TransactionPanel.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
+            this.TranIdLabel,
+            this.TranIdLiteral,
+            this.DateLiteral,
+            this.TimeLiteral,
+            this.DateLabel,
+            this.TimeLabel});
+			this.TransactionPanel.Dpi = 254F;
+			this.TransactionPanel.LocationFloat = new DevExpress.Utils.PointFloat(0.008720398F, 1665.397F);
+			this.TransactionPanel.Name = "TransactionPanel";
+			this.TransactionPanel.SizeF = new System.Drawing.SizeF(529.9994F, 125.0001F);
+			this.TransactionPanel.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 40, 0, 254F);
+			this.TransactionPanel.SnapLinePadding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+			// 
+			// TranIdLabel
+			// 
+			this.TranIdLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.TranIdLabel.Dpi = 254F;
+			this.TranIdLabel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.TranIdLabel.LocationFloat = new DevExpress.Utils.PointFloat(300F, 80.00024F);
+			this.TranIdLabel.Name = "TranIdLabel";
+			this.TranIdLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.TranIdLabel.SizeF = new System.Drawing.SizeF(229.9994F, 40F);
+			this.TranIdLabel.StylePriority.UseBorders = false;
+			this.TranIdLabel.StylePriority.UseFont = false;
+			this.TranIdLabel.StylePriority.UsePadding = false;
+			this.TranIdLabel.StylePriority.UseTextAlignment = false;
+			this.TranIdLabel.Text = "TranIdLabel";
+			this.TranIdLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+			// 
+			// TranIdLiteral
+			// 
+			this.TranIdLiteral.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.TranIdLiteral.Dpi = 254F;
+			this.TranIdLiteral.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.TranIdLiteral.LocationFloat = new DevExpress.Utils.PointFloat(19.99999F, 80.00005F);
+			this.TranIdLiteral.Name = "TranIdLiteral";
+			this.TranIdLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 0, 0, 0, 254F);
+			this.TranIdLiteral.SizeF = new System.Drawing.SizeF(280F, 40F);
+			this.TranIdLiteral.StylePriority.UseBorders = false;
+			this.TranIdLiteral.StylePriority.UseFont = false;
+			this.TranIdLiteral.StylePriority.UsePadding = false;
+			this.TranIdLiteral.StylePriority.UseTextAlignment = false;
+			this.TranIdLiteral.Text = "ΚΩΔ.ΣΥΝΑΛΛΑΓΗΣ:";
+			this.TranIdLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+			// 
+			// DateLiteral
+			// 
+			this.DateLiteral.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.DateLiteral.Dpi = 254F;
+			this.DateLiteral.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.DateLiteral.LocationFloat = new DevExpress.Utils.PointFloat(20.00003F, 0.0001614888F);
+			this.DateLiteral.Name = "DateLiteral";
+			this.DateLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.DateLiteral.SizeF = new System.Drawing.SizeF(280F, 40F);
+			this.DateLiteral.StylePriority.UseBorders = false;
+			this.DateLiteral.StylePriority.UseFont = false;
+			this.DateLiteral.StylePriority.UsePadding = false;
+			this.DateLiteral.StylePriority.UseTextAlignment = false;
+			this.DateLiteral.Text = "ΗΜΕΡΟΜΗΝΙΑ:";
+			this.DateLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+			// 
+			// TimeLiteral
+			// 
+			this.TimeLiteral.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.TimeLiteral.Dpi = 254F;
+			this.TimeLiteral.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.TimeLiteral.LocationFloat = new DevExpress.Utils.PointFloat(20.00003F, 40.00012F);
+			this.TimeLiteral.Name = "TimeLiteral";
+			this.TimeLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.TimeLiteral.SizeF = new System.Drawing.SizeF(280F, 39.99988F);
+			this.TimeLiteral.StylePriority.UseBorders = false;
+			this.TimeLiteral.StylePriority.UseFont = false;
+			this.TimeLiteral.StylePriority.UsePadding = false;
+			this.TimeLiteral.StylePriority.UseTextAlignment = false;
+			this.TimeLiteral.Text = "ΩΡΑ:";
+			this.TimeLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+			// 
+			// DateLabel
+			// 
+			this.DateLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.DateLabel.Dpi = 254F;
+			this.DateLabel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.DateLabel.LocationFloat = new DevExpress.Utils.PointFloat(300F, 0.0001220703F);
+			this.DateLabel.Name = "DateLabel";
+			this.DateLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.DateLabel.SizeF = new System.Drawing.SizeF(229.9993F, 40F);
+			this.DateLabel.StylePriority.UseBorders = false;
+			this.DateLabel.StylePriority.UseFont = false;
+			this.DateLabel.StylePriority.UsePadding = false;
+			this.DateLabel.StylePriority.UseTextAlignment = false;
+			this.DateLabel.Text = "DateLabel";
+			this.DateLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+			// 
+			// TimeLabel
+			// 
+			this.TimeLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.TimeLabel.Dpi = 254F;
+			this.TimeLabel.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.TimeLabel.LocationFloat = new DevExpress.Utils.PointFloat(300F, 40.00012F);
+			this.TimeLabel.Name = "TimeLabel";
+			this.TimeLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.TimeLabel.SizeF = new System.Drawing.SizeF(229.9992F, 40F);
+			this.TimeLabel.StylePriority.UseBorders = false;
+			this.TimeLabel.StylePriority.UseFont = false;
+			this.TimeLabel.StylePriority.UsePadding = false;
+			this.TimeLabel.StylePriority.UseTextAlignment = false;
+			this.TimeLabel.Text = "TimeLabel";
+			this.TimeLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
+			// 
+			// StoreLiteral
+			// 
+			this.StoreLiteral.Borders = DevExpress.XtraPrinting.BorderSide.Bottom;
+			this.StoreLiteral.BorderWidth = 2;
+			this.StoreLiteral.Dpi = 254F;
+			this.StoreLiteral.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.StoreLiteral.LocationFloat = new DevExpress.Utils.PointFloat(0F, 120F);
+			this.StoreLiteral.Name = "StoreLiteral";
+			this.StoreLiteral.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.StoreLiteral.SizeF = new System.Drawing.SizeF(530.0001F, 39.99995F);
+			this.StoreLiteral.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 10, 0, 254F);
+			this.StoreLiteral.StylePriority.UseBorders = false;
+			this.StoreLiteral.StylePriority.UseBorderWidth = false;
+			this.StoreLiteral.StylePriority.UseFont = false;
+			this.StoreLiteral.StylePriority.UseTextAlignment = false;
+			this.StoreLiteral.Text = "ΕΙΣΠΡΑΚΤΙΚΟ ΣΗΜΕΙΟ";
+			this.StoreLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
+			// 
+			// HeaderLabel
+			// 
+			this.HeaderLabel.CanShrink = true;
+			this.HeaderLabel.Dpi = 254F;
+			this.HeaderLabel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.HeaderLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 480.9999F);
+			this.HeaderLabel.Name = "HeaderLabel";
+			this.HeaderLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 0, 0, 0, 254F);
+			this.HeaderLabel.SizeF = new System.Drawing.SizeF(530F, 49.99997F);
+			this.HeaderLabel.SnapLineMargin = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 50, 0, 254F);
+			this.HeaderLabel.StylePriority.UseFont = false;
+			this.HeaderLabel.StylePriority.UsePadding = false;
+			this.HeaderLabel.StylePriority.UseTextAlignment = false;
+			this.HeaderLabel.Text = "ΑΠΟΔΕΙΚΤΙΚΟ ΕΙΣΠΡΑΞΗΣ";
+			this.HeaderLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
+			// 
+			// StoreNameLabel
+			// 
+			this.StoreNameLabel.Borders = DevExpress.XtraPrinting.BorderSide.None;
+			this.StoreNameLabel.CanShrink = true;
+			this.StoreNameLabel.Dpi = 254F;
+			this.StoreNameLabel.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.StoreNameLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 159.9999F);
+			this.StoreNameLabel.Name = "StoreNameLabel";
+			this.StoreNameLabel.Padding = new DevExpress.XtraPrinting.PaddingInfo(5, 5, 0, 0, 254F);
+			this.StoreNameLabel.SizeF = new System.Drawing.SizeF(530.0001F, 50.00003F);
+			this.StoreNameLabel.StylePriority.UseBorders = false;
+			this.StoreNameLabel.StylePriority.UseFont = false;
+			this.StoreNameLabel.StylePriority.UseTextAlignment = false;
+			this.StoreNameLabel.Text = "StoreNameLabel";
+			this.StoreNameLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
+			// 
+			// ProviderPictureBox
+			// 
+			this.ProviderPictureBox.Dpi = 254F;
+			this.ProviderPictureBox.Image = ((System.Drawing.Image)(resources.GetObject("ProviderPictureBox.Image")));
+			this.ProviderPictureBox.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
+			this.ProviderPictureBox.Name = "ProviderPictureBox";
+			this.ProviderPictureBox.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 254F);
+			this.ProviderPictureBox.SizeF = new System.Drawing.SizeF(530F, 110F);
+			this.ProviderPictureBox.StylePriority.UsePadding = false;
+			// 
+			// ParkPalPaymentReceipt
+			// 
+			this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
+            this.Detail,
+            this.TopMargin,
+            this.BottomMargin,
+            this.ReportHeader});
+			this.Dpi = 254F;
+			this.DrawGrid = false;
+			this.Font = new System.Drawing.Font("Times New Roman", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(161)));
+			this.Margins = new System.Drawing.Printing.Margins(5, 5, 0, 0);
+			this.PageHeight = 2969;
+			this.PageWidth = 2101;
+			this.PaperKind = System.Drawing.Printing.PaperKind.A4;
+			this.ReportUnit = DevExpress.XtraReports.UI.ReportUnit.TenthsOfAMillimeter;
+			this.ShowPrintMarginsWarning = false;
+			this.ShowPrintStatusDialog = false;
+			this.SnapGridSize = 31.75F;
+			this.Version = "9.3";
+			this.BeforePrint += new System.Drawing.Printing.PrintEventHandler(this.Report_BeforePrint);
+			((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+		}
+	
+		
+		#endregion
+	}
+}
