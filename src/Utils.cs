@@ -77,11 +77,6 @@ namespace PeldeTra
             return value.TotalSeconds.ToString("0.0") + "s";
         }
 
-        public static string FormatDateTime(DateTime value, string format, string nullValue)
-        {
-            return IxveliaUI.FormatDateTime(value, format, nullValue);
-        }
-
         public static DateTime RoundToMilliseconds(DateTime value)
         {
             return new DateTime(value.Ticks - value.Ticks % TimeSpan.TicksPerMillisecond, value.Kind);
