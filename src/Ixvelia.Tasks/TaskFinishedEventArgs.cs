@@ -1,0 +1,8 @@
+using System;
+
+namespace Ixvelia.Tasks
+{
+    public class TaskFinishedEventArgs : EventArgs
+    {
+    }
+}
