@@ -7,7 +7,7 @@ namespace PeldeTra {
     using System.Linq;
     using DevExpress.XtraReports.UI;
     using IxveliaProductsXml;
-    using IxveliaProductsXml.Products;
+    using static IxveliaProductsXml.Products;
     using IxveliaRetail_Common;
     
     /// <summary>

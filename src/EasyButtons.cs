@@ -6,8 +6,8 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PeldeTra.Properties;
-using Menu = NetlinkProductsXml.Products.Menu;
-using Item = NetlinkProductsXml.Products.Item;
+using Menu = IxveliaProductsXml.Products.Menu;
+using Item = IxveliaProductsXml.Products.Item;
 
 namespace PeldeTra
 {
@@ -131,7 +131,7 @@ namespace PeldeTra
 
                     // create a button filling it with defaults
                     SimpleButton hostButton = new SimpleButton();
-                    NetlinkUI.DX_SimpleButton_CloneProperties(ButtonPrototype, hostButton);
+                    IxveliaUI.DX_SimpleButton_CloneProperties(ButtonPrototype, hostButton);
                     hostButton.Name = "Button_" + row + "_" + col;  // for debugging
                     hostButton.Text = "EasyMenu\nLine 2\nLine 3";   // cover max height in design time
 
@@ -167,11 +167,11 @@ namespace PeldeTra
             //http://support.microsoft.com/kb/300629
             if (!DesignMode)
             {
-                Menu[] menus = NetlinkProductsXml.Products.Default.GetMenusByPage((int) MenuPage);
+                Menu[] menus = IxveliaProductsXml.Products.Default.GetMenusByPage((int) MenuPage);
                 // The single-menu shortcut takes menus[0], so it relies on the count matching the
                 // array from GetMenusByPage. With zero menus, LoadMenus runs and every button ends
                 // up disabled.
-                if (NetlinkProductsXml.Products.Default.GetMenusCountByPage((int)MenuPage) == 1)
+                if (IxveliaProductsXml.Products.Default.GetMenusCountByPage((int)MenuPage) == 1)
                 {// only one menu - don't confuse after setting up
                     showProductsOnly = true;
                     LoadProducts(menus[0]);
@@ -260,7 +260,7 @@ namespace PeldeTra
             currentEasyMenu = null;
             int page = (int)MenuPage;
 
-            Menu[] menus = NetlinkProductsXml.Products.Default.GetMenusByPage(page);
+            Menu[] menus = IxveliaProductsXml.Products.Default.GetMenusByPage(page);
 
             // populate menu buttons
             for (int col = 0; col < buttons.Length; col++)
@@ -272,7 +272,7 @@ namespace PeldeTra
 
                 if (menu != null)
                 {
-                    Bitmap menuImage = menu.Image ?? NetlinkProductsXml.Resources.GetEasyMenuLogo(menu.ImageKey);
+                    Bitmap menuImage = menu.Image ?? IxveliaProductsXml.Resources.GetEasyMenuLogo(menu.ImageKey);
                     if (menuImage != null)
                     {
                         // Image buttons carry no text, so the label and the logo cannot overlap.
@@ -337,7 +337,7 @@ namespace PeldeTra
 
                 if (product != null)
                 {
-                    Bitmap productImage = product.Image ?? NetlinkProductsXml.Resources.GetEasyMenuLogo(product.ImageKey);
+                    Bitmap productImage = product.Image ?? IxveliaProductsXml.Resources.GetEasyMenuLogo(product.ImageKey);
                     if (productImage != null)
                     {
                         button.Text = "";      // force empty so it does not conflict with image

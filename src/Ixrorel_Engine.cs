@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using IxveliaRetail_Common;
 using IxveliaRetail_DAL_Remote;
 using IxveliaProductsXml;
-using IxveliaProductsXml.Products;
+using static IxveliaProductsXml.Products;
 
 namespace PeldeTra
 {

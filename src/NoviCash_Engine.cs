@@ -1,14 +1,13 @@
 using System;
 using System.Windows.Forms;
-using NetlinkRetail_Common;
-using NetlinkRetail_DAL_Remote;
-using NetlinkRetail_Tasks;
+using IxveliaRetail_Common;
+using IxveliaRetail_DAL_Remote;
 
 namespace PeldeTra
 {
     public static class NoviCash_Engine
     {
-        public static void ProcessPayment(NetlinkProductsXml.Products.Item product, Form parentForm, out bool success)
+        public static void ProcessPayment(IxveliaProductsXml.Products.Item product, Form parentForm, out bool success)
         {
             if (product == null)
                 throw new ArgumentNullException("product");
@@ -19,7 +18,7 @@ namespace PeldeTra
 
             var dataEntryForm = new NoviCash_DataEntry();
 
-            var dr = NetlinkUI.ShowDialog(dataEntryForm, parentForm);
+            var dr = IxveliaUI.ShowDialog(dataEntryForm, parentForm);
             if (dr != DialogResult.OK)
                 return;
 
@@ -33,7 +32,7 @@ namespace PeldeTra
             var confirmationForm = new NoviCash_Confirmation();
             confirmationForm.OktoResult = c2cSelectedResult;
 
-            dr = NetlinkUI.ShowDialog(confirmationForm, parentForm);
+            dr = IxveliaUI.ShowDialog(confirmationForm, parentForm);
             if (dr != DialogResult.OK)
                 return;
 
@@ -56,7 +55,7 @@ namespace PeldeTra
                         // The request fields are read from the confirmation form's OktoResult, not
                         // from c2cSelectedResult directly. Any change the confirmation form makes
                         // to OktoResult is what gets sent.
-                        NetlinkRetailDAL_Remote.Cash2CodeEx1(dataEntryForm.test,
+                        IxveliaRetailDAL_Remote.Cash2CodeEx1(dataEntryForm.test,
                                                              confirmationForm.OktoResult.totalAmount,
                                                              confirmationForm.OktoResult.merchantId,
                                                              confirmationForm.OktoResult.other.extSysData,
@@ -95,7 +94,7 @@ namespace PeldeTra
 
             // With receipt printing disabled, the method returns here after a committed sale, so
             // no receipt and no second copy are offered.
-            if (!NetlinkRetail_Application.Check_TopUp_Print_Enabled())
+            if (!IxveliaRetail_Application.Check_TopUp_Print_Enabled())
                 return;
 
             // This loop runs until a print succeeds or the clerk answers No. The sale is already
@@ -110,7 +109,7 @@ namespace PeldeTra
                     // Receipt construction and printing share one try, so a failure in either
                     // offers the retry dialog; each retry builds a new receipt from the same
                     // committed result.
-                    NetlinkRetail_Application.Receipt_PreviewOrPrint(rec);
+                    IxveliaRetail_Application.Receipt_PreviewOrPrint(rec);
                 }
                 catch (Exception ex)
                 {
@@ -143,7 +142,7 @@ namespace PeldeTra
             }
             // The second copy is offered even when the clerk gave up on the first receipt in the
             // loop above.
-            if (NetlinkRetailSettings.TopupSecondReceipt)
+            if (IxveliaRetailSettings.TopupSecondReceipt)
             {
                 Application.DoEvents();
 
@@ -158,7 +157,7 @@ namespace PeldeTra
                     // SecondReceipt marks this instance as the extra copy; otherwise it is built
                     // from the same inputs as the first receipt.
                     rec.SecondReceipt = true;
-                    NetlinkRetail_Application.Receipt_PreviewOrPrint(rec);
+                    IxveliaRetail_Application.Receipt_PreviewOrPrint(rec);
                 }
 
             }
@@ -169,7 +168,7 @@ namespace PeldeTra
         /// Cash-in and cash-out products make no remote call here. After data entry, the method
         /// goes straight to the receipt, built from the entry form's result alone.
         /// </summary>
-        public static void ProcessPaymentCashin(NetlinkProductsXml.Products.Item product, Form parentForm, out bool success)
+        public static void ProcessPaymentCashin(IxveliaProductsXml.Products.Item product, Form parentForm, out bool success)
         {
             if (product == null)
                 throw new ArgumentNullException("product");
@@ -178,7 +177,7 @@ namespace PeldeTra
 
             var dataEntryForm = new OktoCash_DataEntry(product.TopupId);
 
-            var dr = NetlinkUI.ShowDialog(dataEntryForm, parentForm);
+            var dr = IxveliaUI.ShowDialog(dataEntryForm, parentForm);
             if (dr != DialogResult.OK)
                 return;
 
@@ -193,7 +192,7 @@ namespace PeldeTra
 
             // As in ProcessPayment, with printing disabled nothing further happens after data
             // entry.
-            if (!NetlinkRetail_Application.Check_TopUp_Print_Enabled())
+            if (!IxveliaRetail_Application.Check_TopUp_Print_Enabled())
                 return;
 
             while (true)
@@ -202,7 +201,7 @@ namespace PeldeTra
                 {
                     // Receipt info
                     NoviCash_Receipt rec = new NoviCash_Receipt(product, c2cSelectedResult);
-                    NetlinkRetail_Application.Receipt_PreviewOrPrint(rec);
+                    IxveliaRetail_Application.Receipt_PreviewOrPrint(rec);
                 }
                 catch (Exception ex)
                 {
@@ -231,7 +230,7 @@ namespace PeldeTra
                 }
                 break;
             }
-            if (NetlinkRetailSettings.TopupSecondReceipt)
+            if (IxveliaRetailSettings.TopupSecondReceipt)
             {
                 Application.DoEvents();
 
@@ -244,14 +243,14 @@ namespace PeldeTra
                     Application.DoEvents();
                     NoviCash_Receipt rec = new NoviCash_Receipt(product, c2cSelectedResult);
                     rec.SecondReceipt = true;
-                    NetlinkRetail_Application.Receipt_PreviewOrPrint(rec);
+                    IxveliaRetail_Application.Receipt_PreviewOrPrint(rec);
                 }
 
             }
         }
 
 
-        public static void ProcessPayment(NetlinkProductsXml.Products.Item product, Form parentForm)
+        public static void ProcessPayment(IxveliaProductsXml.Products.Item product, Form parentForm)
         {
             bool success;
 

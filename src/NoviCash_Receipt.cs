@@ -4,7 +4,7 @@ using System.Drawing.Printing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using IxveliaRetail_Common;
-using IxveliaProductsXml.Products;
+using static IxveliaProductsXml.Products;
 
 
 namespace PeldeTra

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using IxveliaProductsXml.Products;
+using static IxveliaProductsXml.Products;
 using IxveliaRetail_Common;
 using IxveliaRetail_DAL_Remote;
 

@@ -11,7 +11,7 @@ namespace PeldeTra
 	using DevExpress.XtraPrinting;
 	using DevExpress.XtraReports.UI;
 	using log4net;
-	using IxveliaProductsXml.Products;
+	using static IxveliaProductsXml.Products;
 	using IxveliaRetail_Common;
 	
 	/// <summary>

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using IxveliaProductsXml.Products;
+using static IxveliaProductsXml.Products;
 using IxveliaRetail_Common;
 
 namespace PeldeTra

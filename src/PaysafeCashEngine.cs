@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Globalization;
 using System.Collections.Generic;
-using IxveliaProductsXml.Products;
+using static IxveliaProductsXml.Products;
 using IxveliaRetail_Common;
 using IxveliaRetail_DAL_Remote;
 

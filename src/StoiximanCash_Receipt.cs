@@ -4,7 +4,7 @@ using System.ComponentModel;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using IxveliaRetail_Common;
-using IxveliaProductsXml.Products;
+using static IxveliaProductsXml.Products;
 using IxveliaProductsXml;
 using System.Drawing.Printing;
 using System.Globalization;

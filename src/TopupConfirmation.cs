@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using IxveliaRetail_Common;
-using IxveliaProductsXml.Products;
+using static IxveliaProductsXml.Products;
 
 namespace PeldeTra
 {
