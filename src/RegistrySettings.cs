@@ -14,11 +14,6 @@ using System.Management;
 using log4net;
 
 using IxveliaRetail_Common;
-using X = IxveliaRetail_Common.CommonUtil.Xml;
-using V = IxveliaRetail_Common.ValidationHelper;
-using Encr = IxveliaRetail_Common.EncryptDecrypt;
-using LogFile = IxveliaRetail_Common.LogFile;
-using Tables = IxveliaRetail_Common.Tables;
 using IxveliaRegistry = IxveliaRetail_Common.IxveliaRegistry;
 
 namespace PeldeTra

@@ -13,7 +13,7 @@ namespace RaldaNex
         /// <summary>
         /// Null until InstancePOS is first read.
         /// </summary>
-        private static RaldaNex.BusinessLayerPOS _instance = null;
+        private static BusinessLayerPOS _instance = null;
 
         /// <summary>
         /// Lazily creates one BusinessLayerPOS on first access and returns the same object on later
