@@ -1,0 +1,108 @@
+// Stand-in for DevExpress (see README): a tab control on the Windows Forms one.
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraTab
+{
+    public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
+
+    public class TabPageChangingEventArgs : CancelEventArgs
+    {
+        public TabPageChangingEventArgs(XtraTabPage page)
+        {
+            Page = page;
+        }
+
+        public XtraTabPage Page { get; }
+    }
+
+    public class PageAppearance
+    {
+        public AppearanceObject Header { get; } = new AppearanceObject();
+    }
+
+    public class XtraTabControl : TabControl, ISupportInitialize
+    {
+        public XtraTabControl()
+        {
+            TabPages = new XtraTabPageCollection(this);
+        }
+
+        public PageAppearance AppearancePage { get; } = new PageAppearance();
+
+        public new XtraTabPageCollection TabPages { get; }
+
+        // The space around the pages; the tab strip keeps its own.
+        public new Padding Padding { get; set; }
+
+        public int SelectedTabPageIndex
+        {
+            get { return SelectedIndex; }
+            set { SelectedIndex = value; }
+        }
+
+        public XtraTabPage SelectedTabPage
+        {
+            get { return (XtraTabPage)SelectedTab; }
+            set { SelectedTab = value; }
+        }
+
+        // Raised before a page is selected; cancelling keeps the current page.
+        public event TabPageChangingEventHandler SelectedPageChanging;
+
+        protected override void OnSelecting(TabControlCancelEventArgs e)
+        {
+            base.OnSelecting(e);
+            TabPageChangingEventArgs args = new TabPageChangingEventArgs((XtraTabPage)e.TabPage);
+            SelectedPageChanging?.Invoke(this, args);
+            e.Cancel |= args.Cancel;
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    public class XtraTabPageCollection
+    {
+        private readonly TabControl owner;
+
+        internal XtraTabPageCollection(TabControl owner)
+        {
+            this.owner = owner;
+        }
+
+        public int Count
+        {
+            get { return owner.TabPages.Count; }
+        }
+
+        public XtraTabPage this[int index]
+        {
+            get { return (XtraTabPage)owner.TabPages[index]; }
+        }
+
+        public void AddRange(XtraTabPage[] pages)
+        {
+            owner.TabPages.AddRange(pages);
+        }
+    }
+
+    public class XtraTabPage : TabPage
+    {
+        public Image Image { get; set; }
+        public Padding ImagePadding { get; set; }
+
+        // A page shows while it is in a tab control.
+        public bool PageVisible
+        {
+            get { return Parent != null; }
+        }
+    }
+}
