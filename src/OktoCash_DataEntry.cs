@@ -14,7 +14,6 @@ using System.Timers;
 using log4net;
 using System.ServiceModel;
 using IxveliaRetail_DAL_Remote;
-using IxveliaRetail_DAL_Remote.IxveliaRetail_DALRemote;
 using System.Net.Sockets;
 
 
