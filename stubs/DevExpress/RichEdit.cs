@@ -1,5 +1,6 @@
 // Stand-in for DevExpress (see README): a rich text editor on the Windows Forms RichTextBox.
 using System.Drawing;
+using System.Linq;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
@@ -29,7 +30,17 @@ namespace DevExpress.XtraRichEdit
 
         public string RtfText
         {
-            get { return Rtf; }
+            // Mono's RichTextBox writes a character above U+00FF as \' and its whole hex code,
+            // which no reader takes back; it is written as \uN? here instead.
+            get
+            {
+                string rtf = Rtf;
+                foreach (char c in Text.Where(c => c > '\u00ff').Distinct().OrderByDescending(c => (int)c))
+                {
+                    rtf = rtf.Replace("\\'" + ((int)c).ToString("X"), "\\u" + (int)c + "?");
+                }
+                return rtf;
+            }
             set { Rtf = value; }
         }
 
