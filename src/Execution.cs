@@ -6,7 +6,6 @@ using RaldaNex;
 using IxveliaRetail_DAL_Remote;
 using System.Net;
 using System.Diagnostics;
-using Ixvelia.Ice;
 
 namespace PeldeTra
 {
