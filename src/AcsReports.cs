@@ -73,7 +73,7 @@ namespace PeldeTra
                 return;
             }
 
-            Logger.Info("Report " + lastReportTitle + " displayed (" + 
+            Logger.Info("Report " + lastReportTitle + " printed (" + 
                 lastDateFrom.ToShortDateString() + " - " + lastDateTo.ToShortDateString() + ").");
         }
 
