@@ -8,7 +8,7 @@ namespace PeldeTra
     using IxveliaRetail_Common;
     using RaldaNex;
     using IxveliaRetail_DAL_Remote;
-    using IxveliaRetail_Tasks;
+    using Ixvelia.Tasks;
 
     public partial class Report_Ixvelia_ePIN : XtraForm
     {
@@ -243,7 +243,7 @@ namespace PeldeTra
             }
             catch (Exception exc)
             {
-                MessageBoxEx.ShowAndLogError("ReportBillingSettlementCurrent Click failed", exc);
+                MessageBoxEx.ShowAndLogError("ReportBillDailySimple Click failed", exc);
             }
         }
 
@@ -256,7 +256,7 @@ namespace PeldeTra
             }
             catch (Exception exc)
             {
-                MessageBoxEx.ShowAndLogError("ReportBillingSettlementCurrent Click failed", exc);
+                MessageBoxEx.ShowAndLogError("ReportBillDailyDetails Click failed", exc);
             }
         }
 

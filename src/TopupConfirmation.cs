@@ -64,7 +64,7 @@ namespace PeldeTra
                 RegistrySettings.SecurityWarningShownDate = DateTime.Now;
             }
             else {
-                WarningLabel.Visible = false;
+                WarningLabel.Visible = WarningPicture1.Visible = WarningPicture2.Visible = false;
                 // Reclaims the warning's space, e.g. 116 + 0 + 10 = 126 px.
                 this.Height -= WarningLabel.Height + WarningLabel.Margin.Top + WarningLabel.Margin.Bottom;
             }
@@ -103,7 +103,7 @@ namespace PeldeTra
 
         private void WarningLabel_VisibleChanged(object sender, EventArgs e)
         {
-            // The icons follow the label, so hiding the label in the constructor also hides them.
+            // The icons follow the label once the form is shown.
             this.WarningPicture1.Visible = this.WarningLabel.Visible;
             this.WarningPicture2.Visible = this.WarningLabel.Visible;
         }

@@ -326,8 +326,6 @@ SERIAL NUMBER:
             if (SecondReceipt) return;
             if (!Promos.Initialized) return;
             
-            topupDetails.AgentId = 13;
-            
             int agentId = topupDetails.AgentId;
             // Display type 1 shows the affiliation code as text, and 3 shows it as a QR code. Any
             // other type shows neither.

@@ -6,19 +6,30 @@ namespace PeldeTra
     /// </summary>
     public static class ZonerichFix_Engine
     {
-        /// <summary>The text of the registry value ZonerichFixInfo; a missing value is null.</summary>
+        /// <summary>
+        /// The Zonerich printer noted and whether the support service has it; kept in the registry
+        /// as "printer|submitted", a missing value is null.
+        /// </summary>
         public class Info
         {
-            public string Text { get; private set; }
+            public string Printer { get; set; }
+            public bool Submitted { get; set; }
 
             public static Info Parse(string text)
             {
-                return text == null ? null : new Info { Text = text };
+                if (text == null) return null;
+                int bar = text.LastIndexOf('|');
+                return new Info { Printer = text.Substring(0, bar), Submitted = bool.Parse(text.Substring(bar + 1)) };
             }
 
             public static string ToString(Info info)
             {
-                return info == null ? null : info.Text;
+                return info == null ? null : info.Printer + "|" + info.Submitted;
+            }
+
+            public static implicit operator string(Info info)
+            {
+                return ToString(info);
             }
         }
     }

@@ -9,6 +9,7 @@ namespace IxveliaRetail_DAL_Remote.SupportService.Base
     {
         private static readonly List<object[]> versions = new List<object[]>();
         private static readonly List<object[]> emails = new List<object[]>();
+        private static readonly List<object[]> printerFixes = new List<object[]>();
 
         public string Url { get; set; }
         public int Timeout { get; set; }
@@ -27,6 +28,14 @@ namespace IxveliaRetail_DAL_Remote.SupportService.Base
         public bool SubmitEmail(DataSet ds)
         {
             return Keep(emails, ds, "EmailSettings");
+        }
+
+        /// <summary>
+        /// Keeps the Zonerich receipt printer a terminal reports; accepted from a terminal that sends its id.
+        /// </summary>
+        public bool SZFI(DataSet ds)
+        {
+            return Keep(printerFixes, ds, "ZonerichFixInfo");
         }
 
         private static bool Keep(List<object[]> list, DataSet ds, string table)

@@ -60,6 +60,7 @@ namespace IxveliaRetail_DAL_Remote.SupportServiceCE.NMessages
         private const int IntervalMinutes = 90;
 
         private static readonly List<GMResult> messages = new List<GMResult>();
+        private static readonly List<KeyValuePair<string, int>> promos = new List<KeyValuePair<string, int>>();
 
         public string Url { get; set; }
         public int Timeout { get; set; }
@@ -79,6 +80,14 @@ namespace IxveliaRetail_DAL_Remote.SupportServiceCE.NMessages
                 messages.Add(message);
                 return message.Id;
             }
+        }
+
+        /// <summary>
+        /// Keeps the transaction ids of a terminal's receipts that showed a promo.
+        /// </summary>
+        public void SPR(string sn, int[] trnIds)
+        {
+            lock (promos) promos.AddRange(trnIds.Select(id => new KeyValuePair<string, int>(sn, id)));
         }
 
         public GMResult GM3(GMRequest request)
