@@ -209,7 +209,7 @@ namespace PeldeTra
             {
                 // The path is fixed to the startup folder, so the tool must be installed next to
                 // the application.
-                string filetorun = Application.StartupPath + @"\Netlink_Support.exe";
+                string filetorun = Application.StartupPath + @"\Ixvelia_Support.exe";
 
                 if (File.Exists(filetorun))
                 {

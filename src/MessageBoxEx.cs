@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
 using DevExpress.XtraEditors;
-using Ixvelia.Common;
 using System.Net;
 using System.Net.Sockets;
 using RaldaNex;
