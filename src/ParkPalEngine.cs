@@ -42,10 +42,10 @@ namespace PeldeTra
                 // The remote call runs only after both dialogs return OK, so cancelling either
                 // dialog never sends a payment.
                 parkPalResult = Execution.RemoteCall_WithReversal_Hosts(
-                    callName: "ParkPalPayment",
-                    requestNumberForLog: requestId,
-                    productId: productId,
-                    normalCallFunction: () =>
+                    methodName: "ParkPalPayment",
+                    reqid: requestId,
+                    prodid: productId,
+                    execute: () =>
                         {
                             ParkPalOnlineResult result;
                             IxveliaRetailDAL_Remote.ParkPalPayment(parkPalQueryResult.transactionId, productId, parkPalQueryResult.pZone, parkPalQueryResult.plateNo, minutes, "0", out result);
@@ -100,7 +100,7 @@ namespace PeldeTra
                     ", except.GetType().Name + ": " + except.Message).Trim();
 
                     var printResult = MessageDialog.Show(parentForm, messageBody, "ΕΙΣΠΡΑΞΗ  ΤΕΛΩΝ  ΣΤΑΘΜΕΥΣΗΣ - ΣΦΑΛΜΑ",
-                        MessageBoxButtons.YesNo, MessageBoxIcon.Hand, dialogIsImportant: true);
+                        MessageBoxButtons.YesNo, MessageBoxIcon.Hand, true);
 
                     // Yes retries the whole receipt; the short pause and event pump let the UI
                     // settle before the printer is tried again.
@@ -130,7 +130,7 @@ namespace PeldeTra
                 if (result == DialogResult.Yes)
                 {
                     Application.DoEvents();
-                    IxveliaRetail_Application.Receipt_PreviewOrPrint(new ParkPalPaymentReceipt(product, parkPalQueryResult.date, parkPalQueryResult.time, parkPalResult) { SecondReceipt = true });
+                    IxveliaRetail_Application.Receipt_PreviewOrPrint(new ParkPalPaymentReceipt(product, parkPalQueryResult.date, parkPalResult.time, parkPalResult) { SecondReceipt = true });
                 }
             }
         }
