@@ -273,9 +273,9 @@ namespace PeldeTra
 
             if (lastWriteTimeDate > now)
             {
-                RegistrySettings.LoggerWorkerLastDate = now;
+                RegistrySettings.LoggerWorkerLastDate = lastWriteTimeDate = DateTime.MinValue;
                 // A stored date in the future, for example after a clock change, would block
-                // uploads indefinitely, so it is reset to now and this run continues.
+                // uploads indefinitely, so it is cleared and this run continues.
                 Logger.Info("LoggerWorkerLastDate corrected");
             }
             else

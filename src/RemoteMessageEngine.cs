@@ -471,7 +471,7 @@ namespace PeldeTra
 			lock (SyncLock)
 			{
 				// Καθάρισε το flag αλλαγών.
-				if (RegistrySettings.RemoteMessageViewChanged)
+				if (gmResult != null && RegistrySettings.RemoteMessageViewChanged)
 				{
 					// The change flag is cleared only when the registry still holds the message id
 					// that was sent. If SetAsCurrent or another thread moved to a new message
