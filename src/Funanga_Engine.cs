@@ -5,7 +5,6 @@ using MiriLio;
 using IxveliaRetail_Common;
 using static IxveliaProductsXml.Products;
 using IxveliaRetail_DAL_Remote;
-using MiriLio.Import;
 using System.Threading;
 using System.Resources;
 using System.Security;

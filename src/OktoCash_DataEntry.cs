@@ -78,7 +78,7 @@ namespace PeldeTra
             catch (TopupException oktEx)
             {
                 Cursor.Current = Cursors.Default;
-                MessageBoxEx.ShowExclamation_WithSupportButton(this, "Σφάλμα κατά το OktoPolling.\n\nΜήνυμα: " + oktEx.Message, "OKTO Cash");
+                MessageBoxEx.ShowExclamation_WithSupportButton(this, "Σφάλμα κατά το OktoFinalise.\n\nΜήνυμα: " + oktEx.Message, "OKTO Cash");
                 return;
             }
             catch (Exception x)
@@ -109,7 +109,7 @@ namespace PeldeTra
                     c2cSelectedResult = Execution.RemoteCall_WithReversal<IxveliaRetail_Common.OktoOnlineResult>("OktoFinalise", () =>
                     {
                     IxveliaRetail_Common.OktoOnlineResult _Result;
-                        IxveliaRetailDAL_Remote.OktoFinalise(474, c2cSelectedResult.amount, c2cSelectedResult.paymentRequestId, false, requestId.ToString(), out _Result);
+                        IxveliaRetailDAL_Remote.OktoFinalise(productId, c2cSelectedResult.amount, c2cSelectedResult.paymentRequestId, false, requestId.ToString(), out _Result);
                         return _Result;
                     },
                     IxveliaRetail_Common.OktoOnlineResult.InstanceToString);
@@ -118,7 +118,7 @@ namespace PeldeTra
                 catch (TopupException oktEx)
                 {
                     Cursor.Current = Cursors.Default;
-                    MessageBoxEx.ShowExclamation_WithSupportButton(this, "Σφάλμα κατά το OktoPolling.\n\nΜήνυμα: " + oktEx.Message, "OKTO Cash");                    
+                    MessageBoxEx.ShowExclamation_WithSupportButton(this, "Σφάλμα κατά το OktoFinalise.\n\nΜήνυμα: " + oktEx.Message, "OKTO Cash");                    
                     this.Close();
                     return;
                 }

@@ -8,7 +8,6 @@ namespace PeldeTra {
     using System.Drawing;
     using System.Drawing.Printing;
     using DevExpress.XtraPrinting;
-    using Utils = IxveliaRetail_Common.Utils;
     using log4net;
     using System.Globalization;
     
@@ -116,7 +115,7 @@ namespace PeldeTra {
             string city = string.IsNullOrEmpty(IxveliaRetailSettings.City_Descr) ? null : IxveliaRetailSettings.City_Descr;
             string tel1 = string.IsNullOrEmpty(IxveliaRetailSettings.Store_Telephone1) ? null : IxveliaRetailSettings.Store_Telephone1;
             string tel2 = string.IsNullOrEmpty(IxveliaRetailSettings.Store_Telephone2) ? null : IxveliaRetailSettings.Store_Telephone2;
-            this.reprintLbl.Visible = false;
+            this.reprintLbl.Visible = SecondReceipt;
 
             // Only one address line is printed, with Address1 preferred over Address2. For
             // example: "Addr1 - City\r\nΤΗΛ. Tel1". The phone shows "-" when both numbers are
