@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace IxveliaRetail_DAL_Remote.SupportService.LManager
 {
@@ -38,6 +39,14 @@ namespace IxveliaRetail_DAL_Remote.SupportService.LManager
 
             lock (files) files[Key(ds)] = content;
             return true;
+        }
+
+        /// <summary>
+        /// Test seam: the gzipped text held under a file name, or null.
+        /// </summary>
+        public static byte[] Held(string fileName)
+        {
+            lock (files) return files.Where(f => f.Key.EndsWith("/" + fileName)).Select(f => f.Value).FirstOrDefault();
         }
 
         private static string Key(DataSet ds)
