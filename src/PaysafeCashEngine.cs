@@ -61,8 +61,9 @@ namespace PeldeTra
             DialogResult dialogResult = IxveliaUI.ShowDialog(paysafeConfirmForm, parentForm);
             if (dialogResult != DialogResult.OK) return; // Ο χρήστης τραβήξε την φόρμα.
 
-            // For TopupId 445 the product code stays whatever prodId already holds; for every
-            // other item the confirmed amount picks the code, e.g. 50 gives 354 and 250 gives 362.
+            // For TopupId 445 the product code is 445; for every other item the confirmed amount
+            // picks the code, e.g. 50 gives 354 and 250 gives 362.
+            prodId = 445;
             if (product.TopupId != 445)
             {
                 // Convert.ToInt32 rounds, so an amount such as 5.4 maps to the 5 code; a text that
@@ -132,9 +133,8 @@ namespace PeldeTra
             requestId = RegistrySettings.GetNextRequestId();
 
             double amountOfPaymentAsDouble;
-            // Commas are turned into dots so that "12,50" parses, but TryParse still uses the
-            // current culture, while the value actually sent is parsed again below with the
-            // invariant culture from the text without the replacement.
+            // Commas are turned into dots so that "12,50" parses; the value sent is parsed again
+            // below with the invariant culture.
             bool convertAmountToValue = double.TryParse(paysafeConfirmForm.amountOfPayment.Replace(',', '.'), out amountOfPaymentAsDouble);
             if (convertAmountToValue == false)
             {
@@ -142,7 +142,7 @@ namespace PeldeTra
             }
             else
             {
-                amount = Convert.ToDouble(paysafeConfirmForm.amountOfPayment, CultureInfo.InvariantCulture);
+                amount = Convert.ToDouble(paysafeConfirmForm.amountOfPayment.Replace(',', '.'), CultureInfo.InvariantCulture);
                 
                 Cursor.Current = Cursors.WaitCursor;
                 IxveliaRetailTopup requestResult;
@@ -264,6 +264,7 @@ $ERROR$
                             secondReceipt.Print();
                         }
                     }
+                }
 
                     try
                     {
@@ -277,7 +278,6 @@ $ERROR$
                         MessageBoxEx.ShowError("Πρόβλημα κατά την πληρωμή Paysafe Direct/Cash.", x);
                         return;
                     }
-                }
             }
 
         }

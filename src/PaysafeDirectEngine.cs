@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using IxveliaRetail_Common;
 using IxveliaRetail_DAL_Remote;
-using IxveliaRetail_Common.UI;
 using IxveliaProductsXml;
 using System.Globalization;
 using log4net;
 using System.Threading;
-using IxveliaRetail_Common.UI.Printing;
 
 namespace PeldeTra
 {
@@ -16,7 +14,7 @@ namespace PeldeTra
     {
         /// <summary>
         /// prodId is static and keeps its value between calls. For TopupId 445 the switch is
-        /// skipped, so whatever value is currently held is sent.
+        /// skipped and 445 is sent.
         /// </summary>
         public static int prodId = 445;
         private static string editDirectBarcode;
@@ -55,6 +53,7 @@ namespace PeldeTra
                         // Products other than TopupId 445 are priced by amount. The confirmed
                         // amount selects a product id, e.g. an amount of 20 sends 351 to the
                         // provider.
+                        prodId = 445;
                         if (product.TopupId != 445){
                             // Convert.ToInt32 on the text throws for a value such as "12.5",
                             // before the TryParse check further down is reached.
@@ -108,7 +107,7 @@ namespace PeldeTra
                             IxveliaUI.ShowValidationError("Η τιμή δεν είναι έγκυρη.", confirmationForm);
                             return;
                         }
-                        amount = Convert.ToDouble(confirmationForm.amountOfPayment, CultureInfo.InvariantCulture);
+                        amount = Convert.ToDouble(confirmationForm.amountOfPayment.Replace(',', '.'), CultureInfo.InvariantCulture);
 
                         Cursor.Current = Cursors.WaitCursor;
                         IxveliaRetailTopup paysafeDirectResult;
@@ -158,7 +157,7 @@ namespace PeldeTra
                                 // It is passed to the receipt and decides whether a second copy is
                                 // offered.
                                 servcall = paysafeDirectResult.ErrorCode == 0 ? true : false;
-                                PaysafeDirectReceipt PaySafeDirectReceipt1 = new PaysafeDirectReceipt(confirmationForm.directBarcode, confirmationForm.amountOfPayment, servcall, paysafeDirectResult);
+                                PaysafeDirectReceipt PaySafeDirectReceipt1 = new PaysafeDirectReceipt(confirmationForm.directBarcode, confirmationForm.amountOfPayment, servcall, paysafeDirectResult, false);
                                
                                 IxveliaRetail_Application.Receipt_PreviewOrPrint(PaySafeDirectReceipt1);
                                 break;
@@ -188,8 +187,6 @@ $ERROR$
                                 break;
                             }
                         }
-                        // The limit update runs only inside this block, so it depends on the
-                        // second-receipt setting being on.
                         if (IxveliaRetailSettings.TopupSecondReceipt)
                         {
                             Application.DoEvents();
@@ -208,6 +205,7 @@ $ERROR$
                                     PaySafeDirectReceipt2.Print();
                                 }
                             }
+                        }
 
                             // A failure while updating limits is reported but does not undo the
                             // payment that has already been confirmed.
@@ -221,7 +219,6 @@ $ERROR$
                                 MessageBoxEx.ShowError("Πρόβλημα κατά την πληρωμή Paysafe Direct/Cash.", ex);
                                 return;
                             }
-                        }
                     }
                 }
             }

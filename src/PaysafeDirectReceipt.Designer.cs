@@ -343,7 +343,7 @@ namespace PeldeTra
 			this.StoreLiteral.StylePriority.UseBorderWidth = false;
 			this.StoreLiteral.StylePriority.UseFont = false;
 			this.StoreLiteral.StylePriority.UseTextAlignment = false;
-			this.StoreLiteral.Text = "ΣΗΜΕΙΟ ΔΑΘΕΣΗΣ";
+			this.StoreLiteral.Text = "ΣΗΜΕΙΟ ΔΙΑΘΕΣΗΣ";
 			this.StoreLiteral.TextAlignment = DevExpress.XtraPrinting.TextAlignment.BottomLeft;
 			// 
 			// StoreNameLabel

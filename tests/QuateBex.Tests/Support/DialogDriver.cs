@@ -60,9 +60,9 @@ namespace QuateBex.Tests
         private void Timer_Tick(object sender, EventArgs e)
         {
             Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => !seen.Contains(f) && f.Visible);
-            if (form == null || steps.Count == 0) return;
+            if (form == null) return;
             seen.Add(form);
-            if (!steps.Peek().Key(form))
+            if (steps.Count == 0 || !steps.Peek().Key(form))
             {
                 // Closed unanswered; the test sees it in Unexpected.
                 unexpected.Add(form.GetType().Name + ": " + AllText(form));
