@@ -15,9 +15,13 @@ namespace IxveliaPromosXml
         private static readonly HashSet<string> ImageKeys = new HashSet<string>(XElement.Parse(GetText("Promos.xml"))
             .Elements("Promo").Select(promo => (string)promo.Attribute("ImageKey")).Where(key => key != null));
 
+        // At 96 dpi like a screen picture (Mono makes new bitmaps at 0 dpi).
         public static Bitmap GetPromoImage(string key)
         {
-            return ImageKeys.Contains(key) ? new Bitmap(300, 100) : null;
+            if (!ImageKeys.Contains(key)) return null;
+            var image = new Bitmap(300, 100);
+            image.SetResolution(96, 96);
+            return image;
         }
 
         /// <summary>A text file of Data/, or null.</summary>
