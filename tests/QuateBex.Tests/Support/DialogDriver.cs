@@ -70,15 +70,9 @@ namespace QuateBex.Tests
                 form.Close();
                 return;
             }
-            timer.Stop();
-            try
-            {
-                steps.Dequeue().Value(form);
-            }
-            finally
-            {
-                timer.Start();
-            }
+            // The timer keeps running: a step that clicks a button opening another dialog is
+            // answered by the next step from inside that dialog's loop.
+            steps.Dequeue().Value(form);
         }
 
         public void Dispose()
