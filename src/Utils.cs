@@ -5,6 +5,8 @@ using System.IO.Compression;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
 
 namespace PeldeTra
 {
@@ -77,6 +79,11 @@ namespace PeldeTra
             return value.TotalSeconds.ToString("0.0") + "s";
         }
 
+        public static string FormatDateTime(DateTime value, string format, string nullValue)
+        {
+            return IxveliaUI.FormatDateTime(value, format, nullValue);
+        }
+
         public static DateTime RoundToMilliseconds(DateTime value)
         {
             return new DateTime(value.Ticks - value.Ticks % TimeSpan.TicksPerMillisecond, value.Kind);
@@ -136,6 +143,64 @@ namespace PeldeTra
         public static bool TryParseEnum<T>(string text, out T value) where T : struct
         {
             return Enum.TryParse(text, out value) && Enum.IsDefined(typeof(T), value);
+        }
+
+        #endregion
+
+        #region Field validation
+
+        // The TryValidate* methods show their own message, with the form as owner, and return
+        // false on bad input. An empty field that is not required gives the empty value.
+
+        public static bool TryValidateTextField(string fieldLabel, string text, bool required, Regex pattern, int minLength, int maxLength, Form owner, out string value)
+        {
+            value = Trim(text) ?? "";
+            if (value == "" && !required)
+            {
+                return true;
+            }
+            string error =
+                value == "" ? "Το πεδίο " + fieldLabel + " είναι κενό." :
+                value.Length < minLength ? "Το πεδίο " + fieldLabel + " πρέπει να έχει τουλάχιστον " + minLength + " χαρακτήρες." :
+                value.Length > maxLength ? "Το πεδίο " + fieldLabel + " πρέπει να έχει το πολύ " + maxLength + " χαρακτήρες." :
+                pattern != null && !pattern.IsMatch(value) ? "Το πεδίο " + fieldLabel + " δεν είναι έγκυρο." :
+                null;
+            if (error != null)
+            {
+                IxveliaUI.ShowValidationError(error, owner);
+            }
+            return error == null;
+        }
+
+        public static bool TryValidateCurrencyPositiveField(string fieldLabel, string text, bool required, decimal emptyValue, Form owner, out decimal value)
+        {
+            value = emptyValue;
+            if (string.IsNullOrEmpty(Trim(text)) && !required)
+            {
+                return true;
+            }
+            value = IxveliaUI.ValidateCurrencySalesPositiveField(fieldLabel, text, owner);
+            return value != decimal.MinValue;
+        }
+
+        public static bool TryValidateDateField(string fieldLabel, string text, bool required, DateTime emptyValue, Form owner, out DateTime value)
+        {
+            value = emptyValue;
+            if (string.IsNullOrEmpty(Trim(text)) && !required)
+            {
+                return true;
+            }
+            if (string.IsNullOrEmpty(Trim(text)))
+            {
+                IxveliaUI.ShowValidationError("Το πεδίο " + fieldLabel + " είναι κενό.", owner);
+                return false;
+            }
+            if (!DateTime.TryParse(text.Trim(), out value))
+            {
+                IxveliaUI.ShowValidationError("Το πεδίο " + fieldLabel + " δεν περιέχει έγκυρη ημερομηνία.", owner);
+                return false;
+            }
+            return true;
         }
 
         #endregion
