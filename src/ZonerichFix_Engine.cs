@@ -1,11 +1,81 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using IxveliaRetail_Common;
+
 namespace PeldeTra
 {
     /// <summary>
-    /// Printer fix for Zonerich receipt printers. Only the state kept in the registry value
-    /// ZonerichFixInfo is here so far; the engine's members come with their callers.
+    /// Printer fix for Zonerich receipt printers: their receipts are laid out on A3 paper
+    /// (TopupReceipt), and the Zonerich printer in use is noted in the registry value
+    /// ZonerichFixInfo and reported once to the support service.
     /// </summary>
     public static class ZonerichFix_Engine
     {
+        public static bool IsZonerich(string printerName)
+        {
+            return Utils.Contains_IgnoreCase(printerName, "Zonerich");
+        }
+
+        /// <summary>
+        /// Notes the receipt printer when it is a Zonerich one that is not noted yet. Never throws.
+        /// </summary>
+        public static void FixIfNeeded_Safe(Form owner)
+        {
+            try
+            {
+                string printer = IxveliaRetailSettings.TopupPrinter;
+                Info info = RegistrySettings.ZonerichFixInfo;
+                if (IsZonerich(printer) && (info == null || info.Printer != printer))
+                {
+                    RegistrySettings.ZonerichFixInfo = new Info { Printer = printer, Submitted = false };
+                    Logger.Info("ZonerichFix noted printer " + printer);
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Error("ZonerichFix_Engine.FixIfNeeded_Safe", ex);
+            }
+        }
+
+        /// <summary>
+        /// Reports a noted printer the support service does not have yet. Never throws.
+        /// </summary>
+        public static void SubmitZonerichFixInfo_IfNeeded_Safe()
+        {
+            try
+            {
+                Info info = RegistrySettings.ZonerichFixInfo;
+                var service = info == null || info.Submitted ? null : CallbackEngine.GetService();
+                if (service == null) return;
+
+                var ds = new DataSet();
+                var dtCredentials = new DataTable("Credentials");
+                dtCredentials.Columns.Add("Store_Id", typeof(Guid));
+                dtCredentials.Columns.Add("Terminal_Id", typeof(Guid));
+                dtCredentials.Columns.Add("User_Id", typeof(Guid));
+                dtCredentials.Rows.Add(
+                    MiriLio.IxveliaRetailDAL_Local.ConvertFromGuid(IxveliaRetailSettings.StoreId),
+                    MiriLio.IxveliaRetailDAL_Local.ConvertFromGuid(IxveliaRetailSettings.TerminalId),
+                    MiriLio.IxveliaRetailDAL_Local.ConvertFromGuid(IxveliaRetailSettings.UserId));
+                ds.Tables.Add(dtCredentials);
+                var dt = new DataTable("ZonerichFixInfo");
+                dt.Columns.Add("Printer", typeof(string));
+                dt.Rows.Add(info.Printer);
+                ds.Tables.Add(dt);
+
+                if (service.SZFI(ds))
+                {
+                    info.Submitted = true;
+                    RegistrySettings.ZonerichFixInfo = info;
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Error("ZonerichFix_Engine.SubmitZonerichFixInfo_IfNeeded_Safe", ex);
+            }
+        }
+
         /// <summary>
         /// The Zonerich printer noted and whether the support service has it; kept in the registry
         /// as "printer|submitted", a missing value is null.
