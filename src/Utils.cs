@@ -5,7 +5,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace PeldeTra
@@ -149,27 +148,29 @@ namespace PeldeTra
 
         #region Field validation
 
-        // The TryValidate* methods show their own message, with the form as owner, and return
-        // false on bad input. An empty field that is not required gives the empty value.
+        // The TryValidate* methods, on IxveliaUI's validators, show their own message, with the
+        // form as owner, and return false on bad input. An empty field that is not required gives
+        // the empty value.
 
-        public static bool TryValidateTextField(string fieldLabel, string text, bool required, Regex pattern, int minLength, int maxLength, Form owner, out string value)
+        public static bool TryValidateTextField(string fieldLabel, string text, bool required, string emptyValue, int minLength, int maxLength, Form owner, out string value)
         {
-            value = Trim(text) ?? "";
-            if (value == "" && !required)
+            value = emptyValue;
+            if (string.IsNullOrEmpty(Trim(text)) && !required)
             {
                 return true;
             }
-            string error =
-                value == "" ? "Το πεδίο " + fieldLabel + " είναι κενό." :
-                value.Length < minLength ? "Το πεδίο " + fieldLabel + " πρέπει να έχει τουλάχιστον " + minLength + " χαρακτήρες." :
-                value.Length > maxLength ? "Το πεδίο " + fieldLabel + " πρέπει να έχει το πολύ " + maxLength + " χαρακτήρες." :
-                pattern != null && !pattern.IsMatch(value) ? "Το πεδίο " + fieldLabel + " δεν είναι έγκυρο." :
-                null;
-            if (error != null)
+            string trimmed = IxveliaUI.ValidateRequiredStringField(fieldLabel, text, owner);
+            if (trimmed == null)
             {
-                IxveliaUI.ShowValidationError(error, owner);
+                return false;
             }
-            return error == null;
+            if (trimmed.Length < minLength || trimmed.Length > maxLength)
+            {
+                IxveliaUI.ShowValidationError("Το πεδίο " + fieldLabel + " πρέπει να έχει από " + minLength + " έως " + maxLength + " χαρακτήρες.", owner);
+                return false;
+            }
+            value = trimmed;
+            return true;
         }
 
         public static bool TryValidateCurrencyPositiveField(string fieldLabel, string text, bool required, decimal emptyValue, Form owner, out decimal value)
@@ -190,12 +191,12 @@ namespace PeldeTra
             {
                 return true;
             }
-            if (string.IsNullOrEmpty(Trim(text)))
+            string trimmed = IxveliaUI.ValidateRequiredStringField(fieldLabel, text, owner);
+            if (trimmed == null)
             {
-                IxveliaUI.ShowValidationError("Το πεδίο " + fieldLabel + " είναι κενό.", owner);
                 return false;
             }
-            if (!DateTime.TryParse(text.Trim(), out value))
+            if (!DateTime.TryParse(trimmed, out value))
             {
                 IxveliaUI.ShowValidationError("Το πεδίο " + fieldLabel + " δεν περιέχει έγκυρη ημερομηνία.", owner);
                 return false;

@@ -1,0 +1,79 @@
+using System;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using IxveliaProductsXml;
+using IxveliaRetail_Common;
+using IxveliaRetail_DAL_Remote;
+using PeldeTra;
+using Xunit;
+using static QuateBex.Tests.DialogDriver;
+
+namespace QuateBex.Tests
+{
+    /// <summary>Parking payments (ActionKeys ParkPal_Payment, Park_Dralalor, Park_Prilarix, ParkNet_Payment).</summary>
+    public class ParkingTests
+    {
+        public ParkingTests()
+        {
+            Session.LogIn();
+        }
+
+        // The server's transaction id of the sale of that product and amount, from its daily report.
+        private static string SaleId(string product, string amount)
+        {
+            return Regex.Matches(IxveliaRetailDAL_Remote.TopupDailyReport(DateTime.Today), Regex.Escape(product + " " + amount) + " #(\\d+)")
+                .Cast<Match>().Last().Groups[1].Value;
+        }
+
+        private static void Pay(Action<Products.Item, Form> job, string actionKey, DialogDriver driver)
+        {
+            using (driver)
+            {
+                job(Session.Product(actionKey), null);
+                Assert.Empty(driver.Unexpected);
+                Assert.Equal(0, driver.Pending);
+            }
+        }
+
+        private static void Fill(Form form, string plate, string minutes)
+        {
+            SetText(form, "txtPlate", plate);
+            SetText(form, "txtDuration", minutes);
+            Click(form, "btnOK");
+        }
+
+        [Fact]
+        public void ParkPalPaymentPrintsThePricedParking()
+        {
+            Pay(ParkPalEngine.ProcessPayment, "ParkPal_Payment", new DialogDriver()
+                .Then<ParkPalPayment_DataEntry>(f => Fill(f, "ΙΚΧ1234", "90"))
+                .Then<ParkPalPayment_Confirmation>(f => Click(f, "btnNext")));
+
+            string receipt = Session.LastReceipt();
+            Assert.Contains("ΙΚΧ1234", receipt);
+            Assert.Contains("1,80 €", receipt);
+            Assert.Contains(SaleId("ParkPal Ζώνη Α", "1,80"), receipt);
+        }
+
+        [Fact]
+        public void APlateLeftEmptyIsRefusedWithNoServerCall()
+        {
+            int requests = IxveliaRegistry.GetInt32_Common("RequestGenId", 0);
+            using (var driver = new DialogDriver()
+                .Then<ParkPalPayment_DataEntry>(f =>
+                {
+                    SetText(f, "txtDuration", "90");
+                    f.BeginInvoke((Action)(() => { Click(f, "btnOK"); Click(f, "btnCancel"); }));
+                })
+                .ThenMessage(DialogResult.OK))
+            {
+                ParkPalEngine.ProcessPayment(Session.Product("ParkPal_Payment"), null);
+
+                Assert.Equal(0, driver.Pending);
+                Assert.Contains("ΑΡΙΘΜΟΣ ΚΥΚΛΟΦΟΡΙΑΣ", driver.Texts.Single());
+            }
+            Assert.Equal(requests, IxveliaRegistry.GetInt32_Common("RequestGenId", 0));
+        }
+    }
+}
