@@ -45,7 +45,7 @@ namespace QuateBex.Tests
         public void PaidBillPrintsTheServersAmountFeeAndTotal()
         {
             Session.LogIn();
-            string code = NewCode();
+            string code = NewCode(), confirmation = null;
             using (DialogDriver driver = new DialogDriver()
                 .Then<BillingDataEntry>(f =>
                 {
@@ -53,10 +53,16 @@ namespace QuateBex.Tests
                     DialogDriver.SetText(f, "txtPaymentAmount", "120,00");
                     DialogDriver.Click(f, "btnOK");
                 })
-                .Then<BillingConfirmation>(f => DialogDriver.Click(f, "OkButton")))
+                .Then<BillingConfirmation>(f =>
+                {
+                    confirmation = DialogDriver.AllText(f);
+                    DialogDriver.Click(f, "OkButton");
+                }))
             {
                 Assert.Equal(DialogResult.OK, PayBill(Bill(62), driver));
             }
+            Assert.Contains(code, confirmation);
+            Assert.Contains("120,00 €", confirmation);
 
             string receipt = Session.LastReceipt();
             Assert.Contains("ΟΤΕ", receipt);
