@@ -164,7 +164,7 @@ $ERROR$
                     ".Trim().Replace("$ERROR$", ex.GetType().Name + ": " + ex.Message);
 
                     var msg_result = MessageDialog.Show(parentForm,
-                        msg, parentForm.Text + " - ΣΦΑΛΜΑ",
+                        msg, parentForm?.Text + " - ΣΦΑΛΜΑ",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Error, true);
 
                     // On Yes, the loop retries the same copy because printIdx is not advanced.
@@ -239,7 +239,7 @@ $ERROR$
                     ".Trim().Replace("$ERROR$", ex.GetType().Name + ": " + ex.Message);
 
                     var msg_result = MessageDialog.Show(parentForm,
-                        msg, parentForm.Text + " - ΣΦΑΛΜΑ",
+                        msg, parentForm?.Text + " - ΣΦΑΛΜΑ",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Error, true);
 
                     if (msg_result == DialogResult.Yes)

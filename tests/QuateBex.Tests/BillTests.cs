@@ -122,6 +122,36 @@ namespace QuateBex.Tests
             }
         }
 
+        // The bill is paid before it prints: a failed print asks to retry, and Yes prints it
+        // (here once the clerk has the printer back).
+        [Fact]
+        public void FailedPrintIsRetriedOnTheClerksYes()
+        {
+            Session.LogIn();
+            IxveliaRetailSettings.TopupPrinter = "offline/" + Session.Printer;
+            string code = NewCode(), question = null;
+            using (DialogDriver driver = new DialogDriver()
+                .Then<BillingDataEntry>(f =>
+                {
+                    DialogDriver.SetText(f, "txtPaymentCode1", code);
+                    DialogDriver.SetText(f, "txtPaymentAmount", "15,00");
+                    DialogDriver.Click(f, "btnOK");
+                })
+                .Then<BillingConfirmation>(f => DialogDriver.Click(f, "OkButton"))
+                .Then<MessageDialog>(m =>
+                {
+                    question = DialogDriver.AllText(m);
+                    IxveliaRetailSettings.TopupPrinter = Session.Printer;
+                    m.DialogResult = DialogResult.Yes;
+                }))
+            {
+                PayBill(Bill(62), driver);
+            }
+
+            Assert.Contains("Θέλετε να προσπαθήσετε να εκτυπώσετε την απόδειξη ξανά;", question);
+            Assert.Contains(code, Session.LastReceipt());
+        }
+
         // The amount box of the bill form is numeric: its button pops up the numeric keypad,
         // whose keys type into the box, and OK closes the keypad.
         [Fact]
