@@ -115,7 +115,10 @@ namespace DevExpress.XtraEditors
             popup.ClientSize = content.Size;
             content.Location = Point.Empty;
             popup.Controls.Add(content);
-            popup.Show(FindForm());
+            Form owner = FindForm();
+            popup.Show(owner);
+            // A popup left open would outlive its form.
+            if (owner != null) owner.FormClosed += delegate { ClosePopup(); };
         }
 
         // The content stays alive for the next popup.

@@ -22,6 +22,9 @@ namespace QuateBex.Tests
         {
             Assert.True(IxveliaRetailDAL_Remote.Login_Five("test", "test1234", IxveliaRetailSettings.LocalSerialNumbers));
             IxveliaRetailSettings.LoginDateTime = DateTime.Now;
+            // The registry is shared by every process: a request another run left pending is
+            // unknown to this run's in-process server.
+            PeldeTra.RegistrySettings.RequestPending = false;
             IxveliaRetailSettings.TopupPrinter = Printer;
             IxveliaRetailSettings.TopupSecondReceipt = false;
             IxveliaRetailSettings.TopupPhoneInReceipt = true;
