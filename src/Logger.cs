@@ -197,13 +197,13 @@ namespace PeldeTra
 
             if (String.IsNullOrEmpty(Logger.ServiceUrl))
             {
-                Logger.Warn("CallbackEngine - ServiceUrl is not initialized");
+                Logger.Warn("Logger - ServiceUrl is not initialized");
                 return null;
             }
 
             if (String.IsNullOrEmpty(IxveliaRetailSettings.RemoteSerialNumber))
             {
-                Logger.Warn("RemoteMessageEngine - RemoteSerialNumber is not set");
+                Logger.Warn("Logger - RemoteSerialNumber is not set");
                 return null;
             }
 
