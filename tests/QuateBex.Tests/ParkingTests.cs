@@ -57,6 +57,46 @@ namespace QuateBex.Tests
         }
 
         [Fact]
+        public void DralalorPaymentPrintsTheParking()
+        {
+            Pay(ParkDralalorEngine.ProcessPayment, "Park_Dralalor", new DialogDriver()
+                .Then<ParkDralalor_DataEntry>(f => Fill(f, "ΝΑΡ5678", "60"))
+                .Then<ParkDralalor_Confirmation>(f => Click(f, "btnOK")));
+
+            string receipt = Session.LastReceipt();
+            Assert.Contains("ΝΑΡ5678", receipt);
+            Assert.Contains("1,20 €", receipt);
+            Assert.Contains(SaleId("Dralalor Ζώνη Α", "1,20"), receipt);
+        }
+
+        [Fact]
+        public void PrilarixPaymentPrintsTheParking()
+        {
+            Pay(ParkPrilarixEngine.ProcessPayment, "Park_Prilarix", new DialogDriver()
+                .Then<ParkPrilarix_DataEntry>(f => Fill(f, "ΥΖΑ9012", "30"))
+                .Then<ParkPrilarix_Confirmation>(f => Click(f, "btnOK")));
+
+            string receipt = Session.LastReceipt();
+            Assert.Contains("ΥΖΑ9012", receipt);
+            Assert.Contains("0,60 €", receipt);
+            Assert.Contains(SaleId("Prilarix Ζώνη Α", "0,60"), receipt);
+        }
+
+        [Fact]
+        public void ParkNetPaymentPrintsTheCodePaid()
+        {
+            string code = IxveliaRetailDAL_Remote.PostCustomerOrder("ParkNet", 3.5m, "Γιώργος Οδηγός");
+
+            Pay(Parknet_Engine.ProcessPayment, "ParkNet_Payment", new DialogDriver()
+                .Then<Parknet__DataEntry>(f => { SetText(f, "txtCode", code); Click(f, "btnOK"); })
+                .Then<Parknet__Confirmation>(f => Click(f, "btnOK")));
+
+            string receipt = Session.LastReceipt();
+            Assert.Contains("3,5 €", receipt);
+            Assert.Contains(SaleId("ParkNet", "3,50"), receipt);
+        }
+
+        [Fact]
         public void APlateLeftEmptyIsRefusedWithNoServerCall()
         {
             int requests = IxveliaRegistry.GetInt32_Common("RequestGenId", 0);
