@@ -41,14 +41,14 @@ namespace PeldeTra
             // 
             this.lblInfo.Location = new Point(9, 79);
             this.lblInfo.Name = "lblInfo";
-            this.lblInfo.Size = new Size(400, 40);
-            this.lblInfo.Text = "Σημείωση:\r\nΕλέγξτε ότι τα στοιχεία είναι σωστά, και πατήστε Συνέχεια.";
+            this.lblInfo.Size = new Size(400, 60);
+            this.lblInfo.Text = "Σημείωση:\r\nΕλέγξτε ότι τα στοιχεία είναι σωστά,\r\nκαι πατήστε Συνέχεια.";
             // 
             // btnOK
             // 
             this.btnOK.DialogResult = DialogResult.OK;
             this.btnOK.Image = Properties.Resources.button_ok_50_35;
-            this.btnOK.Location = new Point(9, 129);
+            this.btnOK.Location = new Point(9, 149);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new Size(180, 55);
             this.btnOK.TabIndex = 1;
@@ -58,7 +58,7 @@ namespace PeldeTra
             // 
             this.btnCancel.DialogResult = DialogResult.Cancel;
             this.btnCancel.Image = Properties.Resources.button_cancel_41_35;
-            this.btnCancel.Location = new Point(229, 129);
+            this.btnCancel.Location = new Point(229, 149);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new Size(180, 55);
             this.btnCancel.TabIndex = 0;
@@ -67,7 +67,7 @@ namespace PeldeTra
             // AcsActivateShipment_Confirmation
             // 
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(418, 193);
+            this.ClientSize = new Size(418, 213);
             this.Controls.Add(this.lblDescription);
             this.Controls.Add(this.lblInfo);
             this.Controls.Add(this.btnOK);
