@@ -37,7 +37,8 @@ namespace PeldeTra
         {
             // The value -16 selects the window style and 0x08000000 is the WS_DISABLED bit. The
             // bit is cleared first and then set again only when disabling, so other style bits
-            // stay as they were.
+            // stay as they were. Off Windows (Mono) there is no user32: Windows Forms disables it.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) { form.Enabled = enabled; return; }
             SetWindowLong(form.Handle, -16, GetWindowLong(form.Handle, -16) & ~0x08000000 | (enabled ? 0 : 0x08000000));
         }
 
