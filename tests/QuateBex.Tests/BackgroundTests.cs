@@ -60,6 +60,9 @@ namespace QuateBex.Tests
             form.Dispose();
         }
 
+        // The dialogs RemoteMessageEngine and EmailRegistrationEngine open through IxveliaUI.ShowDialogAsync.
+        private const string NoShowDialogAsync = "IxveliaUI.SetNativeEnabled calls user32 SetWindowLong, which Mono lacks (EntryPointNotFoundException)";
+
         private static void Until(Func<bool> done)
         {
             var sw = Stopwatch.StartNew();
@@ -127,6 +130,106 @@ namespace QuateBex.Tests
                 File.Delete(local);
                 Products.NewVersion = null;
             }
+        }
+
+        // J34, J10
+        [Fact(Skip = NoShowDialogAsync)]
+        public void MessageIsFetchedShownAndItsReadStateStoredAndSent()
+        {
+            int id = NMessages.PostMessage("Ixvelia", "Νέα υπηρεσία", "Από σήμερα πληρώνετε και λογαριασμούς.", "Ενδιαφέρομαι", "Όχι");
+            RegistrySettings.RemoteMessageId = id - 1;
+            RegistrySettings.PromoRegistry = null;
+            BarStaticItem status = StatusItem(3);
+            EventHandler handler = (s, e) => RemoteMessageEngine.NewMessageProcess(form, status);
+            RemoteMessageEngine.NewMessage += handler;
+            try
+            {
+                IxveliaRetail_Application.RemoteMessage_EmailDataEntry_TaskCallback(context);
+                Until(() => status.Visibility == BarItemVisibility.Always);
+                Assert.Equal("Νέα υπηρεσία", status.SuperTip.Items[0].Text);
+
+                using (var driver = new DialogDriver().Then<RemoteMessage>(f =>
+                {
+                    Assert.Contains("Από σήμερα πληρώνετε και λογαριασμούς.", DialogDriver.AllText(f));
+                    DialogDriver.Click(f, "btnAnswer0");
+                }))
+                {
+                    RemoteMessageEngine.StatusNewMessage_ItemClick(form, status);
+                    Until(() => RegistrySettings.RemoteMessageReadDate != null);
+                    Assert.Empty(driver.Unexpected);
+                }
+                Assert.Equal(id, RegistrySettings.RemoteMessageId);
+                Assert.Equal("Ενδιαφέρομαι", RegistrySettings.RemoteMessageFeedback);
+                Assert.Equal(1, RegistrySettings.RemoteMessageViewCount);
+                Assert.True(RegistrySettings.RemoteMessageViewChanged);
+
+                // The next run of the task reports what the clerk did.
+                IxveliaRetail_Application.RemoteMessage_EmailDataEntry_TaskCallback(context);
+                GMResult held = new NMessages().GM3(new GMRequest { smid = id });
+                Assert.True(held.IsRead && held.IsViewed);
+                Assert.Equal("Ενδιαφέρομαι", held.FeedbackSelected);
+                Assert.False(RegistrySettings.RemoteMessageViewChanged);
+            }
+            finally
+            {
+                RemoteMessageEngine.NewMessage -= handler;
+                RemoteMessageEngine.CurrentMessage = null;
+            }
+        }
+
+        // GAPS 10.3: with no call made, the clerk's changes stay pending for the next run.
+        [Fact]
+        public void ChangesStayPendingWhenNoCallIsMade()
+        {
+            RegistrySettings.RemoteMessageId = 1;
+            RegistrySettings.RemoteMessageViewChanged = true;
+            RegistrySettings.PromoRegistry = null;
+            RemoteMessageEngine.ServiceUrl = null;
+
+            RemoteMessageEngine.TaskCallback(context);
+
+            Assert.True(RegistrySettings.RemoteMessageViewChanged);
+        }
+
+        // J11
+        [Fact(Skip = NoShowDialogAsync)]
+        public void EmailEnteredIsStoredAndSubmitted()
+        {
+            RegistrySettings.EmailRegistrationInfo = null;
+            string email = "store" + DateTime.Now.Ticks + "@example.gr";
+            using (var driver = new DialogDriver().Then<EmailDataEntry>(f =>
+            {
+                DialogDriver.SetText(f, "txtEmail", email);
+                DialogDriver.Click(f, "btnOK");
+            }).ThenMessage(DialogResult.OK))
+            {
+                EmailRegistrationEngine.ShowDataEntryForm(form);
+                Until(() => RegistrySettings.EmailRegistrationInfo != null && RegistrySettings.EmailRegistrationInfo.SavedRemote);
+                Assert.Empty(driver.Unexpected);
+            }
+            Assert.Equal(email, RegistrySettings.EmailRegistrationInfo.EmailAddress);
+            Assert.Equal(email, Base.LastEmail[2]);
+        }
+
+        [Fact(Skip = NoShowDialogAsync)]
+        public void InvalidEmailIsRefusedByItsForm()
+        {
+            RegistrySettings.EmailRegistrationInfo = null;
+            EmailDataEntry entry = null;
+            using (var driver = new DialogDriver().Then<EmailDataEntry>(f =>
+            {
+                entry = f;
+                DialogDriver.SetText(f, "txtEmail", "store.example.gr");
+                f.BeginInvoke((Action)(() => DialogDriver.Click(f, "btnOK")));
+            }).ThenMessage(DialogResult.OK))
+            {
+                EmailRegistrationEngine.ShowDataEntryForm(form);
+                Until(() => driver.Texts.Count == 1);
+                Application.DoEvents();
+                Assert.True(entry.Visible);
+                entry.Close();
+            }
+            Assert.Null(RegistrySettings.EmailRegistrationInfo);
         }
 
         private static string OldLogFile()
