@@ -60,9 +60,6 @@ namespace QuateBex.Tests
             form.Dispose();
         }
 
-        // The dialogs RemoteMessageEngine and EmailRegistrationEngine open through IxveliaUI.ShowDialogAsync.
-        private const string NoShowDialogAsync = "IxveliaUI.SetNativeEnabled calls user32 SetWindowLong, which Mono lacks (EntryPointNotFoundException)";
-
         private static void Until(Func<bool> done)
         {
             var sw = Stopwatch.StartNew();
@@ -133,7 +130,7 @@ namespace QuateBex.Tests
         }
 
         // J34, J10
-        [Fact(Skip = NoShowDialogAsync)]
+        [Fact]
         public void MessageIsFetchedShownAndItsReadStateStoredAndSent()
         {
             int id = NMessages.PostMessage("Ixvelia", "Νέα υπηρεσία", "Από σήμερα πληρώνετε και λογαριασμούς.", "Ενδιαφέρομαι", "Όχι");
@@ -192,7 +189,7 @@ namespace QuateBex.Tests
         }
 
         // J11
-        [Fact(Skip = NoShowDialogAsync)]
+        [Fact]
         public void EmailEnteredIsStoredAndSubmitted()
         {
             RegistrySettings.EmailRegistrationInfo = null;
@@ -211,7 +208,7 @@ namespace QuateBex.Tests
             Assert.Equal(email, Base.LastEmail[2]);
         }
 
-        [Fact(Skip = NoShowDialogAsync)]
+        [Fact]
         public void InvalidEmailIsRefusedByItsForm()
         {
             RegistrySettings.EmailRegistrationInfo = null;

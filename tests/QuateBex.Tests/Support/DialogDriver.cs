@@ -70,9 +70,11 @@ namespace QuateBex.Tests
                 form.Close();
                 return;
             }
-            // The timer keeps running: a step that clicks a button opening another dialog is
-            // answered by the next step from inside that dialog's loop.
-            steps.Dequeue().Value(form);
+            // Posted, not run inside the tick: a step that clicks a button opening another dialog
+            // is then answered by the next step from inside that dialog's loop (Mono does not fire
+            // a timer again while its tick runs).
+            Action<Form> step = steps.Dequeue().Value;
+            form.BeginInvoke((Action)(() => step(form)));
         }
 
         public void Dispose()
@@ -84,9 +86,15 @@ namespace QuateBex.Tests
 
         public static T Find<T>(Control root, string name) where T : Control
         {
-            Control found = root.Controls.Find(name, true).FirstOrDefault();
+            // Not Controls.Find: under Mono it fails on a control without a name.
+            Control found = All(root).FirstOrDefault(c => c.Name == name);
             Assert.True(found != null, "No control " + name + " on " + root.GetType().Name);
             return (T)found;
+        }
+
+        public static IEnumerable<Control> All(Control root)
+        {
+            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
         public static void SetText(Control root, string name, string text)
