@@ -12,11 +12,12 @@ namespace DevExpress.Utils
         public ImageCollection(IContainer container)
         {
             container.Add(this);
+            Images = new Images(this);
         }
 
         public Size ImageSize { get; set; }
 
-        public Images Images { get; } = new Images();
+        public Images Images { get; }
 
         // The collection then holds the stream's images.
         public ImageCollectionStreamer ImageStream
@@ -35,7 +36,13 @@ namespace DevExpress.Utils
 
     public class Images
     {
+        private readonly ImageCollection owner;
         private readonly List<Image> images = new List<Image>();
+
+        internal Images(ImageCollection owner)
+        {
+            this.owner = owner;
+        }
         private readonly List<string> keys = new List<string>();
 
         // Null for an index or key that holds no image.
@@ -49,11 +56,13 @@ namespace DevExpress.Utils
             get { return this[keys.IndexOf(key)]; }
         }
 
-        // Names may be given before the images arrive.
+        // A name given to an image the (empty) stream lacks names a blank placeholder of
+        // ImageSize, the missing art.
         public void SetKeyName(int index, string name)
         {
             while (keys.Count <= index) keys.Add(null);
             keys[index] = name;
+            while (images.Count <= index) images.Add(new Bitmap(Math.Max(1, owner.ImageSize.Width), Math.Max(1, owner.ImageSize.Height)));
         }
 
         internal void Load(List<Image> source)
