@@ -667,7 +667,7 @@ namespace PeldeTra
                         }
                         catch (Exception ex)
                         {
-                            MessageBoxEx.ShowAndLogError("Πρόβλημα κατή την εξόφληση λογαριασμού " + product.Name, ex);
+                            MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εξόφληση λογαριασμού " + product.Name, ex);
                         }
                         Application.DoEvents();
                     }
