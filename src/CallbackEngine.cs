@@ -89,6 +89,25 @@ namespace PeldeTra
             };
         }
 
+        /// <summary>
+        /// A DataSet holding the "Credentials" table (store, terminal and user ids) every Base
+        /// service call starts with.
+        /// </summary>
+        internal static DataSet NewCredentialsDataSet()
+        {
+            var ds = new DataSet();
+            var dtCredentials = new DataTable("Credentials");
+            dtCredentials.Columns.Add("Store_Id", typeof(Guid));
+            dtCredentials.Columns.Add("Terminal_Id", typeof(Guid));
+            dtCredentials.Columns.Add("User_Id", typeof(Guid));
+            dtCredentials.Rows.Add(
+                MiriLio.IxveliaRetailDAL_Local.ConvertFromGuid(IxveliaRetailSettings.StoreId),
+                MiriLio.IxveliaRetailDAL_Local.ConvertFromGuid(IxveliaRetailSettings.TerminalId),
+                MiriLio.IxveliaRetailDAL_Local.ConvertFromGuid(IxveliaRetailSettings.UserId));
+            ds.Tables.Add(dtCredentials);
+            return ds;
+        }
+
         #region ProgramDate callback
 
         private static void SetApplicationVersion_Mirror(string programName, string programVersion, DateTime programDate,

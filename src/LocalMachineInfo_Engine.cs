@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using IxveliaRetail_Common;
-using MiriLio;
 
 namespace PeldeTra
 {
@@ -19,17 +17,7 @@ namespace PeldeTra
                 if (baseService == null)
                     return;
 
-                var ds = new DataSet();
-
-                var credDT = new DataTable("Credentials");
-                credDT.Columns.Add("Store_Id", typeof(Guid));
-                credDT.Columns.Add("Terminal_Id", typeof(Guid));
-                credDT.Columns.Add("User_Id", typeof(Guid));
-                credDT.Rows.Add(
-                    IxveliaRetailDAL_Local.ConvertFromGuid(IxveliaRetailSettings.StoreId),
-                    IxveliaRetailDAL_Local.ConvertFromGuid(IxveliaRetailSettings.TerminalId),
-                    IxveliaRetailDAL_Local.ConvertFromGuid(IxveliaRetailSettings.UserId));
-                ds.Tables.Add(credDT);
+                var ds = CallbackEngine.NewCredentialsDataSet();
 
                 var infoDT = new DataTable("LocalMachineInfo");
                 infoDT.Columns.Add("MachineName", typeof(string));

@@ -49,16 +49,7 @@ namespace PeldeTra
                 var service = info == null || info.Submitted ? null : CallbackEngine.GetService();
                 if (service == null) return;
 
-                var ds = new DataSet();
-                var dtCredentials = new DataTable("Credentials");
-                dtCredentials.Columns.Add("Store_Id", typeof(Guid));
-                dtCredentials.Columns.Add("Terminal_Id", typeof(Guid));
-                dtCredentials.Columns.Add("User_Id", typeof(Guid));
-                dtCredentials.Rows.Add(
-                    MiriLio.IxveliaRetailDAL_Local.ConvertFromGuid(IxveliaRetailSettings.StoreId),
-                    MiriLio.IxveliaRetailDAL_Local.ConvertFromGuid(IxveliaRetailSettings.TerminalId),
-                    MiriLio.IxveliaRetailDAL_Local.ConvertFromGuid(IxveliaRetailSettings.UserId));
-                ds.Tables.Add(dtCredentials);
+                var ds = CallbackEngine.NewCredentialsDataSet();
                 var dt = new DataTable("ZonerichFixInfo");
                 dt.Columns.Add("Printer", typeof(string));
                 dt.Rows.Add(info.Printer);
