@@ -155,6 +155,7 @@ namespace PeldeTra
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.Name = "VivaPayment_Confirmation";
             this.ShowIcon = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "VIVA PAYMENTS - ΕΠΙΒΕΒΑΙΩΣΗ";
             this.Load += new EventHandler(this.Form_Load);
             this.ResumeLayout(false);

@@ -152,7 +152,7 @@ namespace QuateBex.Tests
             Assert.Equal(0m, RegistrySettings.SalesWeekLimitPercent);
         }
 
-        // J39: the test print of the settings prints a sample receipt on the printer chosen.
+        // the test print of the settings prints a sample receipt on the printer chosen.
         [Fact]
         public void TestPrintPrintsASampleReceipt()
         {

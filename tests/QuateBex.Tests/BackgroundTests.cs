@@ -80,7 +80,6 @@ namespace QuateBex.Tests
             return item;
         }
 
-        // J32
         [Fact]
         public void NewerCatalogueIsDownloadedOnceWrittenAndListed()
         {
@@ -129,7 +128,6 @@ namespace QuateBex.Tests
             }
         }
 
-        // J34, J10
         [Fact]
         public void MessageIsFetchedShownAndItsReadStateStoredAndSent()
         {
@@ -174,7 +172,7 @@ namespace QuateBex.Tests
             }
         }
 
-        // GAPS 10.3: with no call made, the clerk's changes stay pending for the next run.
+        // With no message service to call, the clerk's changes stay pending for the next run.
         [Fact]
         public void ChangesStayPendingWhenNoCallIsMade()
         {
@@ -188,7 +186,6 @@ namespace QuateBex.Tests
             Assert.True(RegistrySettings.RemoteMessageViewChanged);
         }
 
-        // J11
         [Fact]
         public void EmailEnteredIsStoredAndSubmitted()
         {
@@ -245,7 +242,6 @@ namespace QuateBex.Tests
                 return reader.ReadToEnd();
         }
 
-        // J33
         [Fact]
         public void OldLogFileIsUploadedOnceCompressed()
         {
@@ -269,7 +265,7 @@ namespace QuateBex.Tests
             }
         }
 
-        // GAPS 10.6: a stored date in the future (clock turned back) does not block the upload.
+        // A stored upload date in the future (clock turned back) does not block the upload.
         [Fact]
         public void FutureUploadDateDoesNotHoldBackOldLogs()
         {
@@ -288,7 +284,6 @@ namespace QuateBex.Tests
             }
         }
 
-        // J35
         [Fact]
         public void CallbackWorkerReportsTheVersion()
         {
@@ -303,7 +298,6 @@ namespace QuateBex.Tests
             Assert.True(RegistrySettings.CallbackInstalledVersionDate > RegistrySettings.InstalledVersionDate);
         }
 
-        // J9
         [Fact]
         public void CallbackRequestReachesTheServer()
         {

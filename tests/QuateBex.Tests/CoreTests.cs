@@ -21,7 +21,7 @@ namespace QuateBex.Tests
             }
         }
 
-        // J41: the Print button prints the message on the receipt printer and leaves it open.
+        // the Print button prints the message on the receipt printer and leaves it open.
         [Fact]
         public void MessageDialogPrintsItsMessage()
         {
@@ -47,7 +47,7 @@ namespace QuateBex.Tests
             });
         }
 
-        // J38: a sale whose answer was lost stays pending and is reversed before the next call.
+        // a sale whose answer was lost stays pending and is reversed before the next call.
         [Fact]
         public void LostSaleIsReversedBeforeTheNextCall()
         {
