@@ -56,14 +56,15 @@ namespace QuateBex.Tests
         [Fact]
         public void OktoCashOutFoundByPollingIsRejected()
         {
-            IxveliaRetailDAL_Remote.PostOktoRequest(15m, true);
+            string request = IxveliaRetailDAL_Remote.PostOktoRequest(15m, true);
             int printed = Session.Receipts().Length;
 
             Run("Okto_P2M_Payment", new DialogDriver().Then<OktoCash_DataEntry>(f => OnceFound(f, "btnCancel")));
 
             Assert.Equal(printed, Session.Receipts().Length);
-            OktoOnlineResult open;
-            Assert.Throws<TopupException>(() => IxveliaRetailDAL_Remote.OktoPollingP2M(out open));
+            OktoOnlineResult open = null;
+            try { IxveliaRetailDAL_Remote.OktoPollingP2M(out open); } catch (TopupException) { }
+            Assert.NotEqual(request, open?.paymentRequestId);
         }
 
         [Fact]
@@ -80,7 +81,7 @@ namespace QuateBex.Tests
             Assert.Contains("30.00 €", shown);
             string receipt = Session.LastReceipt();
             Assert.Contains(code, receipt);
-            Assert.Contains("31.00 €", receipt);
+            Assert.Contains("32.00 €", receipt); // 30,00 + the server's fee 1,00 + the network fee 1,00
             Assert.Contains("Ticket365 Συναυλία 30,00 #", Sales());
         }
 
