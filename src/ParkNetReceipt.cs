@@ -745,7 +745,7 @@ namespace PeldeTra
                 IxveliaUI.MoveUpControlsBelowRemovedControl(lblSectorLiteral);
 
             }
-            lblDate.Text = Utils.IsNullOrEmpty(transactionDate, "(Κενό)");
+            lblDate.Text = Utils.IsNullOrEmpty(parkNetResult.date, "(Κενό)");
 
             lblTime.Text = Utils.IsNullOrEmpty(parkNetResult.valid_period.ToString(), "(Κενό)");
 

@@ -4,12 +4,12 @@ namespace PeldeTra
 
     /// <summary>
     /// Shows the plate, zone and duration the clerk entered; OK pays them. The operator forms
-    /// only set the caption.
+    /// only set the caption; a form whose server gives the zone shows none.
     /// </summary>
     public class Parking_Confirmation : Payment_Confirmation
     {
-        private readonly string plate;
-        private readonly string duration;
+        protected string plate;
+        protected string duration;
         private readonly string zone;
 
         public Parking_Confirmation(string plate, string duration, string zone)
@@ -23,7 +23,7 @@ namespace PeldeTra
         {
             LabelValueList list = new LabelValueList();
             list.Add("Αριθμός Κυκλοφορίας", plate);
-            list.Add("Θέση", zone);
+            if (zone != null) list.Add("Θέση", zone);
             list.Add("Χρόνος Στάθμευσης", duration + " '");
             return list;
         }

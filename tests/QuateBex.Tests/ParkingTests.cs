@@ -11,7 +11,7 @@ using static QuateBex.Tests.DialogDriver;
 
 namespace QuateBex.Tests
 {
-    /// <summary>Parking payments (ActionKeys ParkPal_Payment, Park_Dralalor, Park_Prilarix, ParkNet_Payment).</summary>
+    /// <summary>Parking payments (ActionKeys ParkPal_Payment, Park_Dralalor, Park_Prilarix, ParkNet_Payment; the ParkNet ticket).</summary>
     public class ParkingTests
     {
         public ParkingTests()
@@ -94,6 +94,21 @@ namespace QuateBex.Tests
             string receipt = Session.LastReceipt();
             Assert.Contains("3,5 €", receipt);
             Assert.Contains(SaleId("ParkNet", "3,50"), receipt);
+        }
+
+        [Fact]
+        public void ParkNetTicketPrintsThePlateMinutesAndCost()
+        {
+            // No catalogue key leads to the ticket flow; it runs here on the ParkNet product.
+            Pay(ParknetEngine.ProcessPayment, "ParkNet_Payment", new DialogDriver()
+                .Then<ParkNet_DataEntry>(f => Fill(f, "ΚΒΓ4321", "45"))
+                .Then<ParkNet_Confirmation>(f => Click(f, "btnOK")));
+
+            string receipt = Session.LastReceipt();
+            Assert.Contains("ΚΒΓ4321", receipt);
+            Assert.Contains("45'", receipt);
+            Assert.Contains("0,90 €", receipt);
+            Assert.Contains(SaleId("ParkNet Αθήνα", "0,90"), receipt);
         }
 
         [Fact]
