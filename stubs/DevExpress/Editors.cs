@@ -96,6 +96,7 @@ namespace DevExpress.XtraEditors
     public class LabelControl : Label
     {
         private LabelAutoSizeMode autoSizeMode;
+        private int fittedWidth;
 
         public LabelControl()
         {
@@ -133,10 +134,18 @@ namespace DevExpress.XtraEditors
             FitHeight();
         }
 
+        // A new width wraps the text anew; a height set for the same width stays.
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (Width != fittedWidth) FitHeight();
+        }
+
         private void FitHeight()
         {
             if (autoSizeMode == LabelAutoSizeMode.Vertical)
             {
+                fittedWidth = Width;
                 Height = TextRenderer.MeasureText(Text, Font, new Size(Width - Padding.Horizontal, int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
             }
         }
