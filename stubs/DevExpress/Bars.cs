@@ -218,6 +218,8 @@ namespace DevExpress.XtraBars
             link.Enabled = enabled;
             link.Available = visibility != BarItemVisibility.Never;
             link.Alignment = alignment == BarItemLinkAlignment.Right ? ToolStripItemAlignment.Right : ToolStripItemAlignment.Left;
+            // Mono lays the strip out again only for an item already shown.
+            link.Owner?.PerformLayout();
         }
     }
 
