@@ -64,8 +64,20 @@ namespace DevExpress.XtraTab
         {
         }
 
+        // Each page's image heads its tab, through the image list; the tabs are as large as the
+        // largest image with its padding.
         public void EndInit()
         {
+            ImageList = new ImageList { ColorDepth = ColorDepth.Depth32Bit };
+            foreach (XtraTabPage page in base.TabPages)
+            {
+                if (page.Image == null) continue;
+                if (ImageList.Images.Count == 0) ImageList.ImageSize = page.Image.Size;
+                ImageList.Images.Add(page.Image);
+                page.ImageIndex = ImageList.Images.Count - 1;
+                ItemSize = new Size(System.Math.Max(ItemSize.Width, page.Image.Width + page.ImagePadding.Horizontal), System.Math.Max(ItemSize.Height, page.Image.Height + page.ImagePadding.Vertical));
+                SizeMode = TabSizeMode.Fixed;
+            }
         }
     }
 
