@@ -17,6 +17,17 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
+        // Windows places a form by its StartPosition before Load, so a place set in Load stands;
+        // Mono places it after Load, so the stand-in places it first.
+        protected override void OnLoad(EventArgs e)
+        {
+            if (StartPosition == FormStartPosition.CenterParent || StartPosition == FormStartPosition.CenterScreen)
+            {
+                if (StartPosition == FormStartPosition.CenterParent && Owner != null) CenterToParent(); else CenterToScreen();
+                StartPosition = FormStartPosition.Manual;
+            }
+            base.OnLoad(e);
+        }
     }
 
     public class XtraUserControl : UserControl
