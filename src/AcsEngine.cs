@@ -115,7 +115,18 @@ namespace PeldeTra
             //-------------------
             // Receipt-Print
             //-------------------
-            if (!IxveliaRetail_Application.Check_TopUp_Print_Enabled()) return;
+            if (!IxveliaRetail_Application.Check_TopUp_Print_Enabled())
+            {
+                try
+                {
+                    ProcessLimits(acsResult);
+                }
+                catch (Exception ex)
+                {
+                    Logger.Error("Topup.ProcessLimits failed", ex);
+                }
+                return;
+            }
 
             //------- ******** LOOP-START ******** --------
             while (true)
