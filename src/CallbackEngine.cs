@@ -3,6 +3,7 @@ using IxveliaRetail_DAL_Remote;
 using IxveliaRetail_DAL_Remote.SupportService.Base;
 using System;
 using System.Reflection;
+using System.Globalization;
 
 using System.Data;
 
@@ -56,7 +57,7 @@ namespace PeldeTra
             SetApplicationVersion_Mirror(programName, programVersion, currentVersionDate, programComment);
 
             bool success = RaldaNex.BusinessLayerPOS.SetCurrentApplicationVersion(
-                programName, programVersion, currentVersionDate.ToString("d/M/yyyy HH:mm:ss") , programComment);
+                programName, programVersion, currentVersionDate.ToString("d/M/yyyy HH:mm:ss", CultureInfo.InvariantCulture) , programComment);
             if (success)
             {
                 RegistrySettings.CallbackInstalledVersionDate = DateTime.Now;

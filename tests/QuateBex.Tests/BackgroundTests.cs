@@ -290,11 +290,20 @@ namespace QuateBex.Tests
             RegistrySettings.InstalledVersion = new Version(4, 7, 1, 2);
             RegistrySettings.InstalledVersionDate = DateTime.Now.AddMinutes(-1);
             RegistrySettings.CallbackInstalledVersionDate = DateTime.MinValue;
-
-            CallbackEngine.TaskCallback(context);
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE"); // dates with dots
+            try
+            {
+                CallbackEngine.TaskCallback(context);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
 
             Assert.Equal("4.7.1.2", Base.LastVersion[2]);
-            Assert.Contains(IxveliaRetailDAL_Remote.Events, e => e.StartsWith("Version ") && e.Contains(" 4.7.1.2 "));
+            string sent = RegistrySettings.InstalledVersionDate.ToString("d/M/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+            Assert.Contains(IxveliaRetailDAL_Remote.Events, e => e.StartsWith("Version ") && e.Contains(" 4.7.1.2 " + sent));
             Assert.True(RegistrySettings.CallbackInstalledVersionDate > RegistrySettings.InstalledVersionDate);
         }
 
