@@ -80,6 +80,7 @@ namespace PeldeTra
                 },
                 Cash2CodeOnlineResult.InstanceToString
                 );
+                success = true;
                 Cursor.Current = Cursors.Default;
             }
             catch (TopupException ex)
@@ -184,6 +185,7 @@ namespace PeldeTra
             OktoCash_DataEntry dataEntryForm = new OktoCash_DataEntry(product.TopupId);
             if (IxveliaUI.ShowDialog(dataEntryForm, parentForm) != DialogResult.OK) return;
             var okto = dataEntryForm.c2cSelectedResult;
+            success = true;
 
             Application.DoEvents();
 
