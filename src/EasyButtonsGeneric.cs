@@ -185,7 +185,7 @@ namespace PeldeTra {
 					// Grid slots beyond the added items get no image.
 					ButtonInfo buttonInfo = b < buttonInfos.Count ? (ButtonInfo)buttonInfos[b] : null;
 					
-					SetButtonImage(button, buttonInfo != null ? buttonInfo.Bitmap : null);
+					SetButtonImage(button, buttonInfo != null ? (buttonInfo.Bitmap ?? (buttonInfo.Text != null ? Resources.product_tag_green_48 : null)) : null);
 				}
 			}
 
