@@ -24,7 +24,7 @@ namespace PeldeTra
         {
             if (product == null) throw new ArgumentNullException("product");
 
-            // The out flag starts false, and no path in this method ever sets it to true.
+            // The out flag starts false and is set to true once the payment call succeeds.
             success = false;
 
             Funanga_DataEntry dataEntryForm = new Funanga_DataEntry();
@@ -100,6 +100,8 @@ namespace PeldeTra
             }
 
             Application.DoEvents();
+
+            success = true;
 
             // PROCEED TO PRINT RECEIPT
             if (IxveliaRetail_Application.Check_TopUp_Print_Enabled())
