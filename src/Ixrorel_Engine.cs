@@ -11,7 +11,7 @@ namespace PeldeTra
 	{
 		/// <summary>
 		/// Runs data entry, confirmation, the remote payment with reversal, then receipt printing;
-		/// every early return leaves success false.
+		/// every return before the payment commits leaves success false.
 		/// </summary>
 		public static void ProcessPayment(
 			IxveliaProductsXml.Products.Item product,
@@ -104,6 +104,8 @@ namespace PeldeTra
 				MessageBoxEx.ShowError("Πρόβλημα κατά την πληρωμή IxrorelCash.", exp);
 				return;
 			}
+
+			success = true;
 
 			// The cursor was reset to default after the remote call, so it is set to wait again
 			// for printing.
@@ -199,6 +201,8 @@ namespace PeldeTra
 				return;
 
 			var onlineResult = dataEntryForm.c2cSelectedResult;
+
+			success = true;
 
 			Application.DoEvents();
 
