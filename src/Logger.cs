@@ -552,9 +552,10 @@ namespace PeldeTra
             public static LogFile[] GetAll_SortedByLastWriteTime()
             {
                 var list = new List<LogFile>();
+                var listedFolders = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
                 // Collects every *.log file in the folder of each file appender, not only the
-                // appenders' own files. A folder shared by two appenders is listed twice.
+                // appenders' own files. A folder shared by two appenders is listed once.
                 var loggerRepositories = LogManager.GetAllRepositories();
                 foreach (var loggerRepository in loggerRepositories)
                 {
@@ -570,6 +571,8 @@ namespace PeldeTra
                                 Logger.Warn("Log folder " + logFolder + " not found.");
                                 continue;
                             }
+
+                            if (!listedFolders.Add(System.IO.Path.GetFullPath(logFolder))) continue;
 
                             var logFilesArray = Directory.GetFiles(logFolder, "*.log");
                             foreach (var logFilePath in logFilesArray)
