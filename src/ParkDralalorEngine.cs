@@ -80,6 +80,8 @@ namespace PeldeTra
 
             Application.DoEvents();
 
+            success = true;
+
             // With printing disabled the payment is already complete, so returning here loses
             // nothing.
             if (!IxveliaRetail_Application.Check_TopUp_Print_Enabled())
