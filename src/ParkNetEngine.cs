@@ -21,7 +21,7 @@ namespace PeldeTra
     public static class ParknetEngine
     {
         /// <summary>
-        /// success is set to false on entry and is never set to true in this method.
+        /// success is set to false on entry and is set to true once the remote payment completes.
         /// </summary>
         public static void ProcessPayment(Products.Item product, Form parentForm, out bool success)
         {
@@ -81,6 +81,7 @@ namespace PeldeTra
                 MessageBoxEx.ShowError("Πρόβλημα κατά την πληρωμή parking.", ex);
                 return;
             }
+            success = true;
             Application.DoEvents();
 
             // When printing is disabled the payment stands and no receipt or second copy is
