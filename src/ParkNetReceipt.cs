@@ -662,6 +662,7 @@ namespace PeldeTra
 
             this.product = product;
             this.parkNetResult = parkNetOnlineResult;
+            this.transactionDate = parkNetOnlineResult.date;
             // A negative configured margin becomes 0.
             this.Margins.Left = Math.Max(IxveliaRetailSettings.TopupPrinterMargin, 0);
             // A configured scale below 50 is raised to 50, so the factor never drops under 0.5.
@@ -745,7 +746,7 @@ namespace PeldeTra
                 IxveliaUI.MoveUpControlsBelowRemovedControl(lblSectorLiteral);
 
             }
-            lblDate.Text = Utils.IsNullOrEmpty(parkNetResult.date, "(Κενό)");
+            lblDate.Text = Utils.IsNullOrEmpty(transactionDate, "(Κενό)");
 
             lblTime.Text = Utils.IsNullOrEmpty(parkNetResult.valid_period.ToString(), "(Κενό)");
 
