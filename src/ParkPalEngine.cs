@@ -69,6 +69,8 @@ namespace PeldeTra
                 return;
             }
 
+            success = true;
+
             Application.DoEvents();
 
             // When top-up printing is disabled the method returns after a successful payment
