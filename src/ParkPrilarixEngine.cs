@@ -14,8 +14,8 @@ namespace PeldeTra
             if (product == null)
                 throw new ArgumentNullException("product");
 
-            // success is set to false here and nothing below changes it, so callers always receive
-            // false.
+            // success starts as false and is set to true once the payment is registered
+            // centrally.
             success = false;
 
             ParkPrilarix_DataEntry dataEntryForm = new ParkPrilarix_DataEntry();
@@ -80,6 +80,8 @@ namespace PeldeTra
                 return;
             }
 
+
+            success = true;
 
             System.Windows.Forms.Application.DoEvents();
 
@@ -149,9 +151,17 @@ $ERROR$
                 if (result == DialogResult.Yes)
                 {
                     System.Windows.Forms.Application.DoEvents();
-                    // The second copy has no retry loop, so an exception thrown here reaches the
-                    // caller even though the payment went through.
-                    IxveliaRetail_Application.Receipt_PreviewOrPrint(new ParkPrilarixReceipt(product, onlineResult) { SecondReceipt = true });
+                    // The second copy has no retry loop; an exception thrown here is logged and
+                    // shown, and does not reach the caller since the payment went through.
+                    try
+                    {
+                        IxveliaRetail_Application.Receipt_PreviewOrPrint(new ParkPrilarixReceipt(product, onlineResult) { SecondReceipt = true });
+                    }
+                    catch (Exception ex)
+                    {
+                        Logger.Error(ex);
+                        MessageBoxEx.ShowError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+                    }
                 }
             }
         }
