@@ -11,7 +11,7 @@ namespace PeldeTra
         /// <summary>
         /// Steps run in a fixed order: data entry, confirmation, remote payment, receipt, optional
         /// copy. Cancelling either dialog returns before any remote call. success starts false and
-        /// is not changed anywhere below.
+        /// is set to true once the remote call succeeds.
         /// </summary>
         public static void ProcessPayment(Products.Item product, Form parentForm, out Boolean success)
         {
@@ -100,6 +100,7 @@ namespace PeldeTra
             //-------------------------------------------------------------------------------------------
             // PRINT RECEIPT
             //-------------------------------------------------------------------------------------------
+            success = true;
             if (!IxveliaRetail_Application.Check_TopUp_Print_Enabled()) return;
             // Printing only starts after the remote call has succeeded, so the purchase already
             // stands and a print failure must never undo it. The loop repeats until a print
@@ -160,7 +161,15 @@ namespace PeldeTra
                 if (res2 == DialogResult.Yes)
                 {
                     Application.DoEvents();
-                    IxveliaRetail_Application.Receipt_PreviewOrPrint(new Parknet__Receipt(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, result) { SecondReceipt = true });
+                    try
+                    {
+                        IxveliaRetail_Application.Receipt_PreviewOrPrint(new Parknet__Receipt(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, result) { SecondReceipt = true });
+                    }
+                    catch (Exception err)
+                    {
+                        Logger.Error(err);
+                        MessageBoxEx.ShowError("Πρόβλημα κατά την εκτύπωση αντιγράφου ParkNet.", err);
+                    }
                 }
             }
             //-------------------------------------------------------------------------------------------
