@@ -81,6 +81,7 @@ namespace PeldeTra
 
 				// The cursor is reset on every exit from the call, including both error paths.
 				Cursor.Current = Cursors.Default;
+				success = true;
 			}
 			catch (TopupException exc)
 			{
@@ -190,6 +191,7 @@ namespace PeldeTra
 			if (dialogResult != DialogResult.OK) return;
 
 			var c2cSelectedResult = dataEntryForm.c2cSelectedResult;
+			success = true;
 			#endregion
 
 			Application.DoEvents();
