@@ -16,8 +16,7 @@ namespace PeldeTra
             if (product == null)
                 throw new ArgumentNullException("product");
 
-            // success is set false here and never set true in this method, so callers always
-            // receive false, even after a payment.
+            // success is set false here and set true only once the remote payment completes.
             success = false;
 
             var dataEntryForm = new Ticket365_DataEntry();
@@ -54,6 +53,7 @@ namespace PeldeTra
                     return result;
                 }, Ticket365OnlineResult.InstanceToString);
 
+                success = true;
                 Cursor.Current = Cursors.Default;
 
             }
