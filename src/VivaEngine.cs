@@ -13,8 +13,7 @@ namespace PeldeTra
             if (product == null)
                 throw new ArgumentNullException("product");
 
-            // success is only ever set to false in this method, so callers get false on every
-            // path, including a completed payment.
+            // success starts false and is set true only once the payment has been registered.
             success = false;
             
             var vivaDataEntry = new VivaPayment_DataEntry();
@@ -102,12 +101,22 @@ namespace PeldeTra
                 MessageBoxEx.ShowError("Πρόβλημα κατά την πληρωμή Viva.", ex);
                 return;
             }
+            success = true;
             Application.DoEvents();
 
-            // With receipt printing disabled the method ends here, so the limits below are not
-            // updated either.
+            // With receipt printing disabled only the limits are updated before the method ends.
             if (!IxveliaRetail_Application.Check_TopUp_Print_Enabled())
+            {
+                try
+                {
+                    ProcessLimits(vivaResult);
+                }
+                catch (Exception exception)
+                {
+                    Logger.Error("Viva.ProcessLimits failed", exception);
+                }
                 return;
+            }
 
             // printing
             bool printingError;

@@ -34,6 +34,7 @@ namespace QuateBex.Tests
                 .Then<VivaPayment_Confirmation>(f => Click(f, "btnOK")))
             {
                 if (IxveliaRetailSettings.TopupSecondReceipt) driver.ThenMessage(DialogResult.Yes);
+                if (!IxveliaRetailSettings.Sale_TopUp_DoPrint) driver.ThenMessage(DialogResult.OK); // printing is not supported
                 VivaEngine.ProcessPayment(Session.Product("Viva_Payment"), null);
                 Assert.Empty(driver.Unexpected);
                 Assert.Equal(0, driver.Pending);
@@ -70,6 +71,25 @@ namespace QuateBex.Tests
             Assert.DoesNotContain(order, copy);
             Assert.DoesNotContain("ΚΩΔΙΚΟΣ ΣΥΝΑΛΛΑΓΗΣ VIVA", copy);
             Assert.DoesNotContain("ΧΡΕΩΣΤΙΚΟ ΣΗΜΕΙΩΜΑ", copy);
+        }
+
+        [Fact]
+        public void VivaPaymentWithReceiptPrintingOffStillUpdatesTheWeekLimit()
+        {
+            string order = IxveliaRetailDAL_Remote.PostCustomerOrder("Ηλεκτρικά Δοκιμής", 40m, "Μαρία Πελάτη");
+            RegistrySettings.SalesWeekLimitPercent = 0m;
+            int printed = Session.Receipts().Length;
+            IxveliaRetailSettings.Sale_TopUp_DoPrint = false;
+            try
+            {
+                PayViva(order, "40,00");
+            }
+            finally
+            {
+                IxveliaRetailSettings.Sale_TopUp_DoPrint = true;
+            }
+            Assert.Equal(printed, Session.Receipts().Length);
+            Assert.True(RegistrySettings.SalesWeekLimitPercent > 0m);
         }
 
         private static void PayPaysafe(Action<Products.Item, Form> job, string actionKey, string barcode, string amount)
