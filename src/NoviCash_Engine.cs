@@ -12,8 +12,7 @@ namespace PeldeTra
             if (product == null)
                 throw new ArgumentNullException("product");
 
-            // success starts as false and no path in this method sets it to true, so callers
-            // cannot rely on it.
+            // success starts as false and is set to true once the remote payment succeeds.
             success = false;
 
             var dataEntryForm = new NoviCash_DataEntry();
@@ -87,6 +86,7 @@ namespace PeldeTra
                 MessageBoxEx.ShowError("Πρόβλημα κατά την πληρωμή NoviCash.", ex);
                 return;
             }
+            success = true;
             // The wait cursor is set again after the remote call because both the success path and
             // the catch blocks reset it to the default.
             Cursor.Current = Cursors.WaitCursor;
@@ -182,6 +182,7 @@ namespace PeldeTra
                 return;
 
             var c2cSelectedResult = dataEntryForm.c2cSelectedResult;
+            success = true;
 
 
             Application.DoEvents();

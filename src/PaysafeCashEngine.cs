@@ -187,6 +187,7 @@ namespace PeldeTra
                     MessageBoxEx.ShowError("Πρόβλημα κατά την πληρωμή Paysafe Direct/Cash .", x);
                     return;
                 }
+                success = true;
                 Application.DoEvents();
 
                 // When topup printing is disabled the method returns here, so neither the

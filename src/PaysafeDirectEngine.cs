@@ -29,7 +29,7 @@ namespace PeldeTra
         /// </summary>
         public static void ProcessPayment(IxveliaProductsXml.Products.Item product, Form parentForm, out bool success)
         {
-            // success starts false and is not set anywhere else in this method.
+            // success starts false and is set to true once the payment is confirmed.
             if (product == null) throw new ArgumentNullException("product");
             success = false;
 
@@ -140,6 +140,7 @@ namespace PeldeTra
                             MessageBoxEx.ShowError("Πρόβλημα κατά την πληρωμή Paysafe Direct/Cash .", ex);
                             return;
                         }
+                        success = true;
                         Application.DoEvents();
                         // When receipt printing is disabled the method returns here. The
                         // second-copy prompt and the limit update are then skipped as well.
