@@ -190,8 +190,8 @@ namespace PeldeTra
                 success = true;
                 Application.DoEvents();
 
-                // When topup printing is disabled the method returns here, so neither the
-                // second-receipt prompt nor the weekly limits update runs.
+                // When topup printing is disabled the method returns after the weekly limits
+                // update, without the second-receipt prompt.
                 if (IxveliaRetail_Application.Check_TopUp_Print_Enabled() == true)
                 {
 
@@ -239,7 +239,10 @@ $ERROR$
 
                 }
                 else
+                {
+                    ProcessLimits(requestResult);
                     return;
+                }
 
                 // Εάν η επανεκτύπωση απόδειξης ενεργοποίηση ο χρήστης επιλέγει ποτε θα τυπωθεί
                 if (IxveliaRetailSettings.TopupSecondReceipt == true)

@@ -142,10 +142,13 @@ namespace PeldeTra
                         }
                         success = true;
                         Application.DoEvents();
-                        // When receipt printing is disabled the method returns here. The
-                        // second-copy prompt and the limit update are then skipped as well.
+                        // When receipt printing is disabled only the limits are updated before
+                        // the method returns; the second-copy prompt is skipped.
                         if (!IxveliaRetail_Application.Check_TopUp_Print_Enabled())
+                        {
+                            ProcessLimits(paysafeDirectResult);
                             return;
+                        }
 
                         // The payment is already confirmed at this point, so retrying only repeats
                         // the print. The loop ends on a successful print or when the user answers

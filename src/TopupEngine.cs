@@ -74,7 +74,17 @@ namespace PeldeTra
     private static void PrintTopup(IxveliaProductsXml.Products.Item product, IxveliaRetailTopup ixveliaRetailTopup, Form parentForm)
     {
       if (!IxveliaRetail_Application.Check_TopUp_Print_Enabled())
+      {
+        try
+        {
+          ProcessLimits(ixveliaRetailTopup);
+        }
+        catch (Exception ex)
+        {
+          Logger.Error("Topup.ProcessLimits failed", ex);
+        }
         return;
+      }
 
       bool promoDisplayed = false;
       try
@@ -127,8 +137,8 @@ namespace PeldeTra
         }
       }
 
-      // Limit checks run even when printing is disabled or failed only if print is enabled; the
-      // early return above skips them otherwise.
+      // Limit checks run even when printing failed; with printing disabled they run before the
+      // early return above.
       try
       {
         ProcessLimits(ixveliaRetailTopup);

@@ -152,6 +152,24 @@ namespace QuateBex.Tests
             Assert.Equal(0m, RegistrySettings.SalesWeekLimitPercent);
         }
 
+        [Fact]
+        public void SaleWithReceiptPrintingOffStillUpdatesTheWeekLimit()
+        {
+            RegistrySettings.SalesWeekLimitPercent = 0m;
+            int printed = Session.Receipts().Length;
+            IxveliaRetailSettings.Sale_TopUp_DoPrint = false;
+            try
+            {
+                Sell(Session.Product(null, 152), message: DialogResult.OK); // printing is not supported
+            }
+            finally
+            {
+                IxveliaRetailSettings.Sale_TopUp_DoPrint = true;
+            }
+            Assert.Equal(printed, Session.Receipts().Length);
+            Assert.True(RegistrySettings.SalesWeekLimitPercent > 0m);
+        }
+
         // the test print of the settings prints a sample receipt on the printer chosen.
         [Fact]
         public void TestPrintPrintsASampleReceipt()
