@@ -202,7 +202,14 @@ $ERROR$
                         acsResult);
                     // Marks the copy so the receipt can render differently from the original.
                     receipt.SecondReceipt = true;
-                    IxveliaRetail_Application.Receipt_PreviewOrPrint(receipt);
+                    try
+                    {
+                        IxveliaRetail_Application.Receipt_PreviewOrPrint(receipt);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+                    }
                 }
             }
 

@@ -151,8 +151,8 @@ namespace PeldeTra
                 }
             }
 
-            // The second copy is outside the retry loop, so an exception while printing it
-            // propagates to the caller.
+            // The second copy is outside the retry loop; a failure printing it is logged and
+            // shown, since the payment has gone through.
             if (IxveliaRetailSettings.TopupSecondReceipt)
             {
                 //////////////////////////////////////////////////////////////////////////////////
@@ -165,7 +165,14 @@ namespace PeldeTra
                 if (res2 == DialogResult.Yes)
                 {
                     Application.DoEvents();
-                    IxveliaRetail_Application.Receipt_PreviewOrPrint(new Cash2Code_Receipt(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, result) { SecondReceipt = true });
+                    try
+                    {
+                        IxveliaRetail_Application.Receipt_PreviewOrPrint(new Cash2Code_Receipt(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, result) { SecondReceipt = true });
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+                    }
                 }
             }
 
@@ -255,7 +262,14 @@ namespace PeldeTra
                 if (res2 == DialogResult.Yes)
                 {
                     Application.DoEvents();
-                    IxveliaRetail_Application.Receipt_PreviewOrPrint(new IxrorelCash_Receipt(product, okto) { SecondReceipt = true });
+                    try
+                    {
+                        IxveliaRetail_Application.Receipt_PreviewOrPrint(new IxrorelCash_Receipt(product, okto) { SecondReceipt = true });
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+                    }
                 }
             }
 

@@ -156,7 +156,14 @@ $ERROR$
                     if (copyDlg == DialogResult.Yes)
                     {
                         Application.DoEvents();
-                        IxveliaRetail_Application.Receipt_PreviewOrPrint(new Funanga_Receipt(product, funangaOnlineResult) { SecondReceipt = true });
+                        try
+                        {
+                            IxveliaRetail_Application.Receipt_PreviewOrPrint(new Funanga_Receipt(product, funangaOnlineResult) { SecondReceipt = true });
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+                        }
                     }
                 }
             }

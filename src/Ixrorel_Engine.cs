@@ -169,10 +169,17 @@ namespace PeldeTra
 				{
 					Application.DoEvents();
 
-					// Not inside a try, so a failure printing the second receipt propagates to the
-					// caller.
-					IxveliaRetail_Application.Receipt_PreviewOrPrint(new IxrorelCash_Receipt
-						(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, result) { SecondReceipt = true });
+					// No retry loop; a failure printing the second receipt is logged and shown, since
+					// the payment has gone through.
+					try
+					{
+						IxveliaRetail_Application.Receipt_PreviewOrPrint(new IxrorelCash_Receipt
+							(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, result) { SecondReceipt = true });
+					}
+					catch (Exception ex)
+					{
+						MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+					}
 				}
 			}
 
@@ -259,7 +266,14 @@ namespace PeldeTra
 				{
 					Application.DoEvents();
 
-					IxveliaRetail_Application.Receipt_PreviewOrPrint(new IxrorelCash_Receipt(product, onlineResult) { SecondReceipt = true });
+					try
+					{
+						IxveliaRetail_Application.Receipt_PreviewOrPrint(new IxrorelCash_Receipt(product, onlineResult) { SecondReceipt = true });
+					}
+					catch (Exception ex)
+					{
+						MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+					}
 				}
 			}
 

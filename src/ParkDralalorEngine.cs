@@ -130,9 +130,16 @@ $ERROR$
                 if (dr == DialogResult.Yes)
                 {
                     Application.DoEvents();
-                    // This call sits outside the retry handler, so an exception from it reaches
-                    // the caller.
-                    IxveliaRetail_Application.Receipt_PreviewOrPrint(new ParkDralalorReceipt(product, result) { SecondReceipt = true });
+                    // This call sits outside the retry handler; an exception from it is logged and
+                    // shown, since the payment has gone through.
+                    try
+                    {
+                        IxveliaRetail_Application.Receipt_PreviewOrPrint(new ParkDralalorReceipt(product, result) { SecondReceipt = true });
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+                    }
                 }
             }
         }

@@ -138,9 +138,16 @@ $ERROR$
                 {
                     Application.DoEvents();
                     // The second copy is printed once, without a retry loop. A print error here
-                    // goes to the caller.
+                    // is logged and shown.
                     var parknetReceipt2 = new ParkNetReceipt(product, result) { SecondReceipt = true };
-                    IxveliaRetail_Application.Receipt_PreviewOrPrint(parknetReceipt2);
+                    try
+                    {
+                        IxveliaRetail_Application.Receipt_PreviewOrPrint(parknetReceipt2);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+                    }
                 }
             }
             

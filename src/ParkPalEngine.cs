@@ -132,7 +132,14 @@ namespace PeldeTra
                 if (result == DialogResult.Yes)
                 {
                     Application.DoEvents();
-                    IxveliaRetail_Application.Receipt_PreviewOrPrint(new ParkPalPaymentReceipt(product, parkPalQueryResult.date, parkPalResult.time, parkPalResult) { SecondReceipt = true });
+                    try
+                    {
+                        IxveliaRetail_Application.Receipt_PreviewOrPrint(new ParkPalPaymentReceipt(product, parkPalQueryResult.date, parkPalResult.time, parkPalResult) { SecondReceipt = true });
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+                    }
                 }
             }
         }

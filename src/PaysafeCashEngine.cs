@@ -265,7 +265,14 @@ $ERROR$
                             PaysafeDirectReceipt secondReceipt = new PaysafeDirectReceipt(paysafeConfirmForm.directBarcode, paysafeConfirmForm.amountOfPayment, servcall, requestResult, true);
                             // The second receipt goes straight to Print, without the preview path
                             // and without the retry loop used for the first one.
-                            secondReceipt.Print();
+                            try
+                            {
+                                secondReceipt.Print();
+                            }
+                            catch (Exception ex)
+                            {
+                                MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+                            }
                         }
                     }
                 }

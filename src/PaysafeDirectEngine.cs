@@ -206,7 +206,14 @@ $ERROR$
                                     Application.DoEvents();
                                     PaysafeDirectReceipt PaySafeDirectReceipt2 = new PaysafeDirectReceipt(confirmationForm.directBarcode, confirmationForm.amountOfPayment,
                                         servcall, paysafeDirectResult, true);
-                                    PaySafeDirectReceipt2.Print();
+                                    try
+                                    {
+                                        PaySafeDirectReceipt2.Print();
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+                                    }
                                 }
                             }
                         }

@@ -163,10 +163,17 @@ namespace PeldeTra
 				{
 					Application.DoEvents();
 
-					// The second copy has no retry loop, so an exception here propagates to the
-					// caller after the sale has committed.
-					IxveliaRetail_Application.Receipt_PreviewOrPrint(
-						new StoiximanCash_Receipt(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, result) { SecondReceipt = true });
+					// The second copy has no retry loop; an exception here is logged and shown,
+					// since the sale has committed.
+					try
+					{
+						IxveliaRetail_Application.Receipt_PreviewOrPrint(
+							new StoiximanCash_Receipt(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, result) { SecondReceipt = true });
+					}
+					catch (Exception ex)
+					{
+						MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+					}
 				}
 			}
 			#endregion
@@ -255,8 +262,15 @@ namespace PeldeTra
 				{
 					Application.DoEvents();
 
-					IxveliaRetail_Application.Receipt_PreviewOrPrint(
-						new StoiximanCash_Receipt(product, c2cSelectedResult) { SecondReceipt = true });
+					try
+					{
+						IxveliaRetail_Application.Receipt_PreviewOrPrint(
+							new StoiximanCash_Receipt(product, c2cSelectedResult) { SecondReceipt = true });
+					}
+					catch (Exception ex)
+					{
+						MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+					}
 				}
 			}
 			#endregion

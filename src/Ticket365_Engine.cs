@@ -129,12 +129,19 @@ $ERROR$
                     if (dr2 == DialogResult.OK || dr2 == DialogResult.Yes)
                     {
                         Application.DoEvents();
-                        // Unlike the first receipt, the second copy sets no transId or names, and
-                        // a print error here is not caught.
-                        IxveliaRetail_Application.Receipt_PreviewOrPrint(new Ticket365_Receipt(product, ticket365PaymentResult)
+                        // Unlike the first receipt, the second copy sets no transId or names; a
+                        // print error here is logged and shown.
+                        try
                         {
-                            SecondReceipt = true
-                        });
+                            IxveliaRetail_Application.Receipt_PreviewOrPrint(new Ticket365_Receipt(product, ticket365PaymentResult)
+                            {
+                                SecondReceipt = true
+                            });
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+                        }
                     }
                 }
             }

@@ -156,8 +156,8 @@ $ERROR$
                 }
             } while (printingError);
 
-            // The optional second copy has no retry loop; an exception here is not caught in this
-            // method and also skips the limits update.
+            // The optional second copy has no retry loop; a print error here is logged and shown,
+            // and the limits are still updated.
             if (IxveliaRetailSettings.TopupSecondReceipt)
             {
                 Application.DoEvents();
@@ -169,7 +169,14 @@ $ERROR$
                 {
                     Application.DoEvents();
                     var receipt2 = new VivaPaymentReceipt(product, vivaResult) {SecondReceipt = true};
-                    IxveliaRetail_Application.Receipt_PreviewOrPrint(receipt2);
+                    try
+                    {
+                        IxveliaRetail_Application.Receipt_PreviewOrPrint(receipt2);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+                    }
                 }
             }
 

@@ -73,6 +73,36 @@ namespace QuateBex.Tests
             Assert.DoesNotContain("ΧΡΕΩΣΤΙΚΟ ΣΗΜΕΙΩΜΑ", copy);
         }
 
+        // The payment has gone through: a printer that fails on the second copy is reported, and
+        // the week limit is still updated.
+        [Fact]
+        public void VivaSecondCopyPrintFailureIsShownAndTheLimitStillUpdated()
+        {
+            IxveliaRetailSettings.TopupSecondReceipt = true;
+            string order = IxveliaRetailDAL_Remote.PostCustomerOrder("Ηλεκτρικά Δοκιμής", 40m, "Μαρία Πελάτη");
+            RegistrySettings.SalesWeekLimitPercent = 0m;
+            try
+            {
+                using (var driver = new DialogDriver()
+                    .Then<VivaPayment_DataEntry>(f => { SetText(f, "txtOrderCode", order); Click(f, "btnOK"); })
+                    .Then<VivaPayment_Confirmation>(f => { SetText(f, "txtAmount", "40,00"); Click(f, "btnOK"); })
+                    .Then<VivaPayment_Confirmation>(f => Click(f, "btnOK"))
+                    .Then<MessageDialog>(m => { IxveliaRetailSettings.TopupPrinter = "offline/" + Session.Printer; m.DialogResult = DialogResult.Yes; })
+                    .ThenMessage(DialogResult.OK))
+                {
+                    VivaEngine.ProcessPayment(Session.Product("Viva_Payment"), null);
+                    Assert.Empty(driver.Unexpected);
+                    Assert.Contains("δεύτερης απόδειξης", driver.Texts.Last());
+                }
+            }
+            finally
+            {
+                IxveliaRetailSettings.TopupPrinter = Session.Printer;
+            }
+            Assert.Contains(order, Session.LastReceipt());
+            Assert.True(RegistrySettings.SalesWeekLimitPercent > 0m);
+        }
+
         [Fact]
         public void VivaPaymentWithReceiptPrintingOffStillUpdatesTheWeekLimit()
         {
