@@ -27,12 +27,12 @@ namespace PeldeTra
             if (dialogResult != DialogResult.OK)
                 return;
 
-            // τicket365QueryResult supplies the transaction id both for the payment call and for
+            // ticket365QueryResult supplies the transaction id both for the payment call and for
             // the first receipt.
-            var τicket365QueryResult = dataEntryForm.SelectedTicket365Result;
+            var ticket365QueryResult = dataEntryForm.SelectedTicket365Result;
 
             Application.DoEvents();
-            var confirmationForm = new Ticket365_Confirmation(τicket365QueryResult);
+            var confirmationForm = new Ticket365_Confirmation(ticket365QueryResult);
 
             dialogResult = IxveliaUI.ShowDialog(confirmationForm, parentForm);
             if (dialogResult != DialogResult.OK)
@@ -49,7 +49,7 @@ namespace PeldeTra
                 ticket365PaymentResult = Execution.RemoteCall_WithReversal("ticket365Pay", () =>
                 {
                     Ticket365OnlineResult result;
-                    IxveliaRetail_DAL_Remote.IxveliaRetailDAL_Remote.Ticket365Pay(product.TopupId, τicket365QueryResult.transactionId, dataEntryForm.resCode, dataEntryForm.requestId.ToString(), out result);
+                    IxveliaRetail_DAL_Remote.IxveliaRetailDAL_Remote.Ticket365Pay(product.TopupId, ticket365QueryResult.transactionId, dataEntryForm.resCode, dataEntryForm.requestId.ToString(), out result);
                     return result;
                 }, Ticket365OnlineResult.InstanceToString);
 
@@ -84,9 +84,9 @@ namespace PeldeTra
                     {
                         IxveliaRetail_Application.Receipt_PreviewOrPrint(new Ticket365_Receipt(product, ticket365PaymentResult)
                         {
-                            transId = τicket365QueryResult.transactionId,
-                            fname = τicket365QueryResult.fname,
-                            lname = τicket365QueryResult.lname
+                            transId = ticket365QueryResult.transactionId,
+                            fname = ticket365QueryResult.fname,
+                            lname = ticket365QueryResult.lname
                         });
                     }
                     catch (Exception ex)
