@@ -20,7 +20,7 @@ namespace PeldeTra
         private Cash2CodeOnlineResult Cash2CodePaymentResult;
         private OktoOnlineResult OktoPaymentResult;
         public string amnt = " ";
-        private bool kc;
+        private bool secondReceipt;
         public bool isCashin = false;
         /// <summary>
         /// Read only in Report_BeforePrint, so set it before printing. When true, the thank-you
@@ -28,8 +28,8 @@ namespace PeldeTra
         /// </summary>
         public bool SecondReceipt
         {
-            get { return this.kc; }
-            set { this.kc = value; }
+            get { return this.secondReceipt; }
+            set { this.secondReceipt = value; }
         }
 
         public Products.Item product;

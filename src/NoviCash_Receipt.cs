@@ -13,11 +13,11 @@ namespace PeldeTra
     {
         public string merchantId;
         public string date;
-        private bool nv;
+        private bool secondReceipt;
         public bool SecondReceipt
         {
-            get { return nv; }
-            set { nv = value; }
+            get { return secondReceipt; }
+            set { secondReceipt = value; }
         }
         public string amnt = " ";
         public bool isCashin = false;

@@ -49,14 +49,14 @@ namespace PeldeTra
         Products.Item product;
         IxveliaRetail_Common.ParkDralalorOnlineResult parkDralalorResult;
         string transactionDate, transactionTime;
-        bool nw = false;
+        bool secondReceipt = false;
         /// <summary>
         /// Must be set before printing, because Report_BeforePrint reads it.
         /// </summary>
         public bool SecondReceipt
         {
-            get { return nw; }
-            set { nw = value; }
+            get { return secondReceipt; }
+            set { secondReceipt = value; }
         }
 
         private System.ComponentModel.IContainer components = null;

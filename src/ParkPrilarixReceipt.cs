@@ -44,12 +44,12 @@ namespace PeldeTra
         private XRLabel lblTime;
         private XRLabel lblCost;
         private XRPictureBox xrPictureBox1;
-        private bool kb;
+        private bool secondReceipt;
 
         public bool SecondReceipt
         {
-            get => kb;
-            set => kb = value;
+            get => secondReceipt;
+            set => secondReceipt = value;
         }
 
         private System.ComponentModel.IContainer components = null;

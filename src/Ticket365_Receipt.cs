@@ -67,11 +67,11 @@ namespace PeldeTra {
         private DevExpress.XtraReports.UI.XRLabel xrLabel1;
         private DevExpress.XtraReports.UI.XRLabel lblTotalWithFee;
 
-        private bool hl;
+        private bool secondReceipt;
 
         public bool SecondReceipt {
-            get { return hl; }
-            set { hl = value; }
+            get { return secondReceipt; }
+            set { secondReceipt = value; }
         }
 
         public string amnt = " ";
