@@ -161,20 +161,20 @@ namespace PeldeTra
                 by = Math.Max(by, item.Control.Top);
             }
             // each column's items count
-            int itemCountPerRow =
+            int itemCountPerColumn =
                 (visibleEntryControls.Count - 1) / 2 + 1;
 
             // set position
             int max = c1.Top;
             for (int i = 0; i < visibleEntryControls.Count; i++)
             {
-                int dr = i / itemCountPerRow, dc = i % itemCountPerRow;
+                int column = i / itemCountPerColumn, row = i % itemCountPerColumn;
                 Control control = visibleEntryControls[i].Control;
                 Control label = visibleEntryControls[i].Label;
 
                 // contol new position
                 control.Location = new Point(
-                    p1.X + dr * dx, p1.Y + dc * dy);
+                    p1.X + column * dx, p1.Y + row * dy);
 
                 // label relative position
                 label.Location =
@@ -210,8 +210,8 @@ namespace PeldeTra
             ProviderNameLabel.Text = product.Name.ToUpper();
 
             // This relies on visibility set in the constructor, which runs before Load.
-            bool secondButtonIsVisible = txtBarcode2.Visible;
-            lblBarcode1.Text = secondButtonIsVisible ? "BARCODE 1" : "BARCODE";
+            bool secondBarcodeIsVisible = txtBarcode2.Visible;
+            lblBarcode1.Text = secondBarcodeIsVisible ? "BARCODE 1" : "BARCODE";
             lblPaymentCode1.Text = product.PaymentCode1Literal_Upper;
             lblPaymentCode2.Text = product.PaymentCode2Literal_Upper;
         }

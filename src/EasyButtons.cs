@@ -263,12 +263,12 @@ namespace PeldeTra
             Menu[] menus = IxveliaProductsXml.Products.Default.GetMenusByPage(page);
 
             // populate menu buttons
-            for (int col = 0; col < buttons.Length; col++)
+            for (int i = 0; i < buttons.Length; i++)
             {
-                SimpleButton button = buttons[col];
+                SimpleButton button = buttons[i];
                 // Menus beyond the number of buttons are not shown. Spare buttons are cleared and
                 // disabled.
-                Menu menu = col < menus.Length ? menus[col] : null;
+                Menu menu = i < menus.Length ? menus[i] : null;
 
                 if (menu != null)
                 {

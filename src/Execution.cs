@@ -174,7 +174,7 @@ namespace PeldeTra
                     // Transport-level failures leave the request pending, because the remote side
                     // may have done the top-up. Any other error clears the flag, since the request
                     // is treated as definitely not done.
-                    if (IsWebException(ex) || IsUnexpecteEndOfStreamException(ex) || IsNullReferenceException(ex) || IsNullReferenceException2(ex))
+                    if (IsWebException(ex) || IsUnexpectedEndOfStreamException(ex) || IsNullReferenceException(ex) || IsNullReferenceException2(ex))
                     {
                         Logger.Warn($"Mark pending R{requestId} P{productId} D{requestDate:yyyyMMdd}");
                         
@@ -219,7 +219,7 @@ namespace PeldeTra
             }
             return false;
         }
-        private static bool IsUnexpecteEndOfStreamException(Exception ex)
+        private static bool IsUnexpectedEndOfStreamException(Exception ex)
         {
             for (var inner = ex; inner != null; inner = inner.InnerException)
             {
@@ -330,7 +330,7 @@ namespace PeldeTra
                 // Special handle for requestId
                 if (RegistrySettings.RequestPendingId == requestId)
                 {
-                    if (IsWebException(ex) || IsUnexpecteEndOfStreamException(ex) || IsNullReferenceException(ex) || IsNullReferenceException2(ex))
+                    if (IsWebException(ex) || IsUnexpectedEndOfStreamException(ex) || IsNullReferenceException(ex) || IsNullReferenceException2(ex))
                     {
                         Logger.Warn($"Mark pending R{requestId} P{productId} D{requestDate:yyyyMMdd}");
                     }

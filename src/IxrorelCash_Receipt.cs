@@ -87,7 +87,7 @@ namespace PeldeTra
                 // Empty settings become null so the ?? chains below skip them.
                 string address = string.IsNullOrEmpty(IxveliaRetailSettings.Store_Address1) ? null : IxveliaRetailSettings.Store_Address1;
                 string address2 = string.IsNullOrEmpty(IxveliaRetailSettings.Store_Address2) ? null : IxveliaRetailSettings.Store_Address2;
-                string email = string.IsNullOrEmpty(IxveliaRetailSettings.City_Descr) ? null : IxveliaRetailSettings.City_Descr;
+                string city = string.IsNullOrEmpty(IxveliaRetailSettings.City_Descr) ? null : IxveliaRetailSettings.City_Descr;
                 string tel1 = string.IsNullOrEmpty(IxveliaRetailSettings.Store_Telephone1) ? null : IxveliaRetailSettings.Store_Telephone1;
                 string tel2 = string.IsNullOrEmpty(IxveliaRetailSettings.Store_Telephone2) ? null : IxveliaRetailSettings.Store_Telephone2;
 
@@ -99,7 +99,7 @@ namespace PeldeTra
                     this.StoreDetailsLabel.Text = "";
                 else
                     this.StoreDetailsLabel.Text = ((address ?? address2) +
-                        (email != null ? " - " + email : "") +
+                        (city != null ? " - " + city : "") +
                        (IxveliaRetailSettings.TopupPhoneInReceipt ? ("\r\nΤΗΛ. " + (tel1 ?? tel2 ?? "-")) : ""));
 
 
@@ -139,7 +139,7 @@ namespace PeldeTra
                 this.StoreNameLabel.Text = IxveliaRetailSettings.TerminalType;
                 string address = string.IsNullOrEmpty(IxveliaRetailSettings.Store_Address1) ? null : IxveliaRetailSettings.Store_Address1;
                 string address2 = string.IsNullOrEmpty(IxveliaRetailSettings.Store_Address2) ? null : IxveliaRetailSettings.Store_Address2;
-                string email = string.IsNullOrEmpty(IxveliaRetailSettings.City_Descr) ? null : IxveliaRetailSettings.City_Descr;
+                string city = string.IsNullOrEmpty(IxveliaRetailSettings.City_Descr) ? null : IxveliaRetailSettings.City_Descr;
                 string tel1 = string.IsNullOrEmpty(IxveliaRetailSettings.Store_Telephone1) ? null : IxveliaRetailSettings.Store_Telephone1;
                 string tel2 = string.IsNullOrEmpty(IxveliaRetailSettings.Store_Telephone2) ? null : IxveliaRetailSettings.Store_Telephone2;
 
@@ -147,7 +147,7 @@ namespace PeldeTra
                     this.StoreDetailsLabel.Text = "";
                 else
                     this.StoreDetailsLabel.Text = ((address ?? address2) +
-                        (email != null ? " - " + email : "") +
+                        (city != null ? " - " + city : "") +
                        (IxveliaRetailSettings.TopupPhoneInReceipt ? ("\r\nΤΗΛ. " + (tel1 ?? tel2 ?? "-")) : ""));
 
 

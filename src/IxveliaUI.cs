@@ -1262,14 +1262,14 @@ namespace PeldeTra
                 length -= 3;
 
                 string newContent = content.Substring(0, length);
-                string constructionWorker = content.Substring(length, content.Length - length);
+                string rest = content.Substring(length, content.Length - length);
                 // Strict mode cuts exactly at the limit. Otherwise the cut extends to the next
                 // space. Example: "abcdefgh ij" with length 6 gives "abcdefgh...".
-                int pos = strict ? 0 : constructionWorker.IndexOf(" ");
+                int pos = strict ? 0 : rest.IndexOf(" ");
 
                 if (pos > -1)
                 {
-                    return newContent + constructionWorker.Substring(0, pos) + "...";
+                    return newContent + rest.Substring(0, pos) + "...";
                 }
                 else
                 {

@@ -147,15 +147,15 @@ namespace PeldeTra
 
             string message = null;
             MessageBoxIcon icon = MessageBoxIcon.Hand;
-            bool rethrow = false;
+            bool unwrappedReversal = false;
 
             // A ReversalException carrying an inner exception is unwrapped so the dialog reports
             // the underlying cause; the "(Reversal)" suffix added later is the only trace left of
-            // the wrapper. The rethrow flag is never used to throw again.
+            // the wrapper.
             if (exception is ReversalException && exception.InnerException != null)
             {
                 exception = exception.InnerException;
-                rethrow = true;
+                unwrappedReversal = true;
             }
 
             WebException webException;
@@ -206,7 +206,7 @@ namespace PeldeTra
                 }
             }
 
-            if (rethrow) message += "\n\n(Reversal)";
+            if (unwrappedReversal) message += "\n\n(Reversal)";
 
             // Show stack trace to user
             if (exception != null && ShowStackTrace && exception.StackTrace != null)

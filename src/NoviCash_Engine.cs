@@ -40,14 +40,14 @@ namespace PeldeTra
             // never consumes one. The same id is passed to the wrapper and, as text, to the remote
             // call.
             Int32 requestId = RegistrySettings.GetNextRequestId();
-            Cash2CodeOnlineResult SelectedResult;
+            Cash2CodeOnlineResult paymentResult;
 
             try
             {
                 // The sale runs inside the remote-call wrapper with reversal, keyed by requestId
-                // and the product's TopupId. Any exception leaves SelectedResult unassigned, and
+                // and the product's TopupId. Any exception leaves paymentResult unassigned, and
                 // both catch blocks return before it is read.
-                SelectedResult = Execution.RemoteCall_WithReversal_Hosts("Cash2CodeEx1", requestId, product.TopupId, 
+                paymentResult = Execution.RemoteCall_WithReversal_Hosts("Cash2CodeEx1", requestId, product.TopupId, 
                     delegate()
                     {
                         Cash2CodeOnlineResult result;
@@ -105,7 +105,7 @@ namespace PeldeTra
                 try
                 {
                     // Receipt info
-                    NoviCash_Receipt rec = new NoviCash_Receipt(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, SelectedResult);
+                    NoviCash_Receipt rec = new NoviCash_Receipt(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, paymentResult);
                     // Receipt construction and printing share one try, so a failure in either
                     // offers the retry dialog; each retry builds a new receipt from the same
                     // committed result.
@@ -153,7 +153,7 @@ namespace PeldeTra
                 if (rv2 == DialogResult.Yes)
                 {
                     Application.DoEvents();
-                    NoviCash_Receipt rec = new NoviCash_Receipt(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, SelectedResult);
+                    NoviCash_Receipt rec = new NoviCash_Receipt(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, paymentResult);
                     // SecondReceipt marks this instance as the extra copy; otherwise it is built
                     // from the same inputs as the first receipt.
                     rec.SecondReceipt = true;

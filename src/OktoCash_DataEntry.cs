@@ -27,7 +27,7 @@ namespace PeldeTra
     {
         string test;
         int counter = 0;
-        bool flag = false;  //handles if polling was returned as valid and there is an available Payment Request that can be finalized
+        bool requestFound = false;  //handles if polling was returned as valid and there is an available Payment Request that can be finalized
 
         private DevExpress.XtraEditors.SimpleButton btnOK;
         private DevExpress.XtraEditors.SimpleButton btnCancel;
@@ -98,9 +98,9 @@ namespace PeldeTra
 
         private void btnCancel_Click(object sender, EventArgs e)
         {            
-            // flag is true only after a successful poll. Without it there is nothing to decline,
+            // requestFound is true only after a successful poll. Without it there is nothing to decline,
             // and the button just closes with no remote call.
-            if (flag == true) 
+            if (requestFound == true) 
             {
                 try
                 {
@@ -138,11 +138,11 @@ namespace PeldeTra
 
 
         /// <summary>
-        /// Accept stays disabled and flag false until polling finds an open request.
+        /// Accept stays disabled and requestFound false until polling finds an open request.
         /// </summary>
         private void OktoCash_DataEntry_Load(object sender, EventArgs e)
         {
-            flag = false;
+            requestFound = false;
             btnCancel.Text = "Reject";
             btnOK.Enabled = false;
         }
@@ -175,7 +175,7 @@ namespace PeldeTra
                     if (counter == 3)
                     {                        
                         txtDescription.Text = "There is not any open payment request";                        
-                        // With no request found, the button now just closes, since flag is still
+                        // With no request found, the button now just closes, since requestFound is still
                         // false.
                         btnCancel.Text = "Cancel";
                         break;
@@ -199,7 +199,7 @@ namespace PeldeTra
                     time = result.time;
                     DisplayQueryResult();
                     btnOK.Enabled = true;
-                    flag = true;
+                    requestFound = true;
                     break;
                 }
             }

@@ -27,13 +27,13 @@ namespace PeldeTra
             // Anything other than OK, including closing the window, ends the payment with nothing
             // sent.
             if (IxveliaUI.ShowDialog(dataEntryForm, parentForm) != DialogResult.OK) return;
-            var okto = dataEntryForm.c2cSelectedResult;
+            var c2cSelectedResult = dataEntryForm.c2cSelectedResult;
             Application.DoEvents();
             //-------------------------------------------------------------------------------------------
             // PROCESS PAYMENT: CONFIRMATION FORM
             //-------------------------------------------------------------------------------------------
             Parknet__Confirmation confirmationForm = new Parknet__Confirmation();
-            confirmationForm.OktoResult = okto;
+            confirmationForm.OktoResult = c2cSelectedResult;
             if (IxveliaUI.ShowDialog(confirmationForm, parentForm) != DialogResult.OK) return;
             //-------------------------------------------------------------------------------------------
             // PROCESS PAYMENT: REMOTE CALL - CASH2CODE

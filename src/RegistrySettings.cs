@@ -124,7 +124,7 @@ namespace PeldeTra
                 var m = Regex.Match(text, @"^(\d)\|(.*)\|(\d)\|(\d{17})\|(\d)$");
                 if (!m.Success) { return false; }
                 var option = int.Parse(m.Groups[1].Value);
-                var model = m.Groups[2].Value;
+                var address = m.Groups[2].Value;
                 var accept = m.Groups[3].Value == "1";
                 DateTime date;
                 // The regex allows digit strings that are not real dates, such as month 13.
@@ -134,7 +134,7 @@ namespace PeldeTra
                     return false;
                 }
                 var saved = m.Groups[5].Value == "1";
-                emailSettings = new EmailSettings(option, model, accept, date, saved);
+                emailSettings = new EmailSettings(option, address, accept, date, saved);
                 return true;
             }
         } /* EmailSettings */

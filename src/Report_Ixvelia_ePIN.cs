@@ -26,10 +26,10 @@ namespace PeldeTra
             Logger.LogFormShownClosed(this);
 
             // Both pickers open on today's date, replacing the fixed date set in the designer.
-            var tomorrow = DateTime.Today;
+            var today = DateTime.Today;
 
-            txtDateTopup.DateTime = tomorrow;
-            txtDateBill.DateTime = tomorrow;
+            txtDateTopup.DateTime = today;
+            txtDateBill.DateTime = today;
 
             //--- Disable free-ware controls
             if (IxveliaRetailSettings.IsFreeware)
