@@ -183,7 +183,7 @@ namespace PeldeTra {
 					button.Width = bx + rw;
 					button.Height = by + rh;
 					// Grid slots beyond the added items get no image.
-					ButtonInfo buttonInfo = b < buttonInfos.Count ? (ButtonInfo)buttonInfos[b] : null;
+					ButtonInfo buttonInfo = b < buttonInfos.Count ? buttonInfos[b] : null;
 					
 					SetButtonImage(button, buttonInfo != null ? (buttonInfo.Bitmap ?? (buttonInfo.Text != null ? Resources.product_tag_green_48 : null)) : null);
 				}
@@ -206,7 +206,7 @@ namespace PeldeTra {
 				return;
 
 			SimpleButton button = buttons[buttonIndex];
-			ButtonInfo info = buttonIndex < buttonInfos.Count ? (ButtonInfo)buttonInfos[buttonIndex] : null;
+			ButtonInfo info = buttonIndex < buttonInfos.Count ? buttonInfos[buttonIndex] : null;
 			if(info != null) {
 				button.Name = info.Name;
 				if(info.Bitmap != null) {

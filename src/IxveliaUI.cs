@@ -561,9 +561,7 @@ namespace PeldeTra
             stringValue = (stringValue == null ? "" : stringValue.Trim());
             stringValue = Regex.Replace(stringValue, "%$", "");
             
-            decimal newValue = ParseDecimal(stringValue, 2);
-
-            return newValue;
+            return ParseDecimal(stringValue, 2);
         }
 
         #endregion

@@ -207,13 +207,11 @@ namespace PeldeTra
                 return null;
             }
 
-            var service = new LManager()
+            return new LManager()
             {
                 Url = Logger.ServiceUrl,
                 Timeout = 20000
             };
-
-            return service;
         }
 
         #endregion Service URL

@@ -228,15 +228,13 @@ namespace PeldeTra
             Application.DoEvents();
             requestId = RegistrySettings.GetNextRequestId();
 
-            OktoOnlineResult response;
-
             // This name is passed to RemoteCall_WithReversal. Product 476 uses the P2M procedure
             // name.
             string spName = "OktoPolling";
             if (productId == 476)
                 spName = "OktoPollingP2M";
 
-            response = Execution.RemoteCall_WithReversal<IxveliaRetail_Common.OktoOnlineResult>(spName, () =>
+            return Execution.RemoteCall_WithReversal<IxveliaRetail_Common.OktoOnlineResult>(spName, () =>
             {
                 IxveliaRetail_Common.OktoOnlineResult _Result;
                 // Only product 474 calls OktoPolling. Every other product id goes to
@@ -249,8 +247,6 @@ namespace PeldeTra
                 return _Result;
             },
             IxveliaRetail_Common.OktoOnlineResult.InstanceToString);
-            
-            return response;
         }
 
         protected override void Dispose(bool disposing)

@@ -33,7 +33,6 @@ namespace PeldeTra
             DialogResult daResult = IxveliaUI.ShowDialog(parknetScreen, parentForm);
             // Cancelling either dialog ends the method before any remote call is made.
             if (daResult != DialogResult.OK) return;
-            ParknetOnlineResult parkNetResult = parknetScreen.ParkNetResult;
             
             int minutes = parknetScreen.Minutes;
             string plate = parknetScreen.Plate;

@@ -1,16 +1,11 @@
 namespace PeldeTra
 {
-    using IxveliaRetail_Common;
-
     /// <summary>
     /// The parking-ticket form for ParkNet: plate and minutes only, since the server gives the
-    /// sector. OK takes the request id the ticket is bought under; no query comes first, so
-    /// ParkNetResult stays null.
+    /// sector. OK takes the request id the ticket is bought under; no query comes first.
     /// </summary>
     public class ParkNet_DataEntry : Parking_DataEntry
     {
-        public ParknetOnlineResult ParkNetResult { get; private set; }
-
         public int reqId { get; private set; }
 
         public int Minutes

@@ -156,10 +156,8 @@ namespace PeldeTra
                         () =>
                         {
                             IxveliaRetailTopup returnData;
-                            int param1 = PaysafeCashEngine.prodId;
-                            int param2 = dataEntryForm.SelectedPaysafeResult.TopupTrnId;
 
-                            IxveliaRetailDAL_Remote.PaysafeConfirm(param1, param2.ToString(), dataEntryForm.paysafeDirectBarcode, amount, requestId.ToString(), out returnData);
+                            IxveliaRetailDAL_Remote.PaysafeConfirm(PaysafeCashEngine.prodId, dataEntryForm.SelectedPaysafeResult.TopupTrnId.ToString(), dataEntryForm.paysafeDirectBarcode, amount, requestId.ToString(), out returnData);
 
                             return returnData;
                         },

@@ -41,13 +41,11 @@ namespace PeldeTra
 				return null;
 			}
 			
-			var service = new NMessages
+			return new NMessages
 			{
 				Url = ServiceUrl,
 				Timeout = 15000, // 15 seconds
 			};
-			
-			return service;
 		}
 
 		internal static void NewMessageProcess(System.Windows.Forms.Form form, BarStaticItem statusLabel)

@@ -268,7 +268,6 @@ SERIAL NUMBER:
             }
 
             string barcode = product.Barcode;
-            int topupId = product.TopupId;
             if (!string.IsNullOrEmpty(barcode)) {
                 // A short barcode containing a non-digit uses Code 128. A 12-character barcode
                 // uses UPC-A and a 13-character one EAN-13; for both, the last character is

@@ -206,11 +206,9 @@ $ERROR$
             if (vivaPaymentResult == null)
                 throw new ArgumentNullException("vivaPaymentResult");
 
-            // WeekLimit and RunningCredit are cast to decimal, as TopupEngine.ProcessLimits
-            // expects.
             TopupEngine.ProcessLimits(
-                (decimal)vivaPaymentResult.WeekLimit, 
-                (decimal)vivaPaymentResult.RunningCredit);
+                vivaPaymentResult.WeekLimit, 
+                vivaPaymentResult.RunningCredit);
         }
 
         /// <summary>

@@ -117,20 +117,17 @@ namespace RaldaNex
         /// </summary>
         public string TopupDailyReport(DateTime aDate)
         {
-            string rep = IxveliaRetailDAL_Remote.TopupDailyReport(aDate);
-            return rep;
+            return IxveliaRetailDAL_Remote.TopupDailyReport(aDate);
         }
 
         public string TopupSupervisorDailyReport(DateTime aDate)
         {
-            string report = IxveliaRetailDAL_Remote.TopupSupervisorDailyReport(aDate);
-            return report;
+            return IxveliaRetailDAL_Remote.TopupSupervisorDailyReport(aDate);
         }
 
         public string TopupDailyDetailReport(DateTime aDate)
         {
-            string rep = IxveliaRetailDAL_Remote.TopupDailyDetailReport(aDate);
-            return rep;
+            return IxveliaRetailDAL_Remote.TopupDailyDetailReport(aDate);
         }
 
         /// <summary>
@@ -139,14 +136,12 @@ namespace RaldaNex
         /// </summary>
         public string TopupWeeklyReport(DateTime aDate, bool CurrentWeek)
         {
-            string rep = IxveliaRetailDAL_Remote.TopupWeeklyReport(aDate, CurrentWeek);
-            return rep;
+            return IxveliaRetailDAL_Remote.TopupWeeklyReport(aDate, CurrentWeek);
         }
 
         public string TopupWeeklySupervisorReport(DateTime aDate, bool CurrentWeek)
         {
-            string rep = IxveliaRetailDAL_Remote.TopupWeeklySupervisorReport(aDate, CurrentWeek);
-            return rep;
+            return IxveliaRetailDAL_Remote.TopupWeeklySupervisorReport(aDate, CurrentWeek);
         }
 
         /// <summary>
@@ -154,8 +149,7 @@ namespace RaldaNex
         /// </summary>
         public string TopupSettlementReport(DateTime aDate, bool CurrentWeek)
         {
-            string rep = IxveliaRetailDAL_Remote.TopupSettlementReport(aDate, CurrentWeek);
-            return rep;
+            return IxveliaRetailDAL_Remote.TopupSettlementReport(aDate, CurrentWeek);
         }
 
         /// <summary>
@@ -176,8 +170,7 @@ namespace RaldaNex
         /// </summary>
         public string BillingSettlementReport(DateTime aDate, bool CurrentWeek)
         {
-            string rep = IxveliaRetailDAL_Remote.BillingSettlementReport(aDate, CurrentWeek);
-            return rep;
+            return IxveliaRetailDAL_Remote.BillingSettlementReport(aDate, CurrentWeek);
         }
 
         /// <summary>
@@ -213,8 +206,7 @@ namespace RaldaNex
         /// </summary>
         public static string ACSGetShipment(string ShipmentStatus, string fromDate, string toDate, out IxveliaRetailACSResult IxveliaACSResult)
         {
-            string xmlDataString = IxveliaRetailDAL_Remote.ACSGetShipment(ShipmentStatus, fromDate, toDate, out IxveliaACSResult);
-            return xmlDataString;
+            return IxveliaRetailDAL_Remote.ACSGetShipment(ShipmentStatus, fromDate, toDate, out IxveliaACSResult);
         }
 
         /// <summary>

@@ -79,7 +79,6 @@ namespace DevExpress.XtraEditors
             base.OnCreateControl();
             foreach (EditorButton button in Properties.Buttons)
             {
-                EditorButton editorButton = button;
                 Button control = new Button();
                 control.Dock = button.IsLeft ? DockStyle.Left : DockStyle.Right;
                 control.Width = button.Width > 0 ? button.Width : Height;
@@ -87,7 +86,7 @@ namespace DevExpress.XtraEditors
                 control.Image = button.Image;
                 control.Enabled = button.Enabled;
                 control.Visible = button.Visible;
-                control.Click += delegate { OnButtonClick(editorButton); };
+                control.Click += delegate { OnButtonClick(button); };
                 button.Control = control;
                 Controls.Add(control);
             }
