@@ -44,7 +44,7 @@ namespace PeldeTra
             // Rows is the ceiling of menu count / Columns, but never below 4. With 17 menus, (17 -
             // 1) / 4 + 1 = 5. With 13 menus it is 4. With no menus, -1 / 4 truncates to 0, so Rows
             // is 4.
-            Rows = Math.Max(4, (Products.Default.GetMenusByPage(1).Length - 1) / Columns + 1);
+            Rows = Math.Max(4, (Products.Default.GetMenusByPage((int)EasyButtonsMenuPage.Airtime).Length - 1) / Columns + 1);
 
             InitializeComponent();
             Logger.LogFormShownClosed(this);

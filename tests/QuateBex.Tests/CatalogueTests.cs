@@ -63,14 +63,14 @@ namespace QuateBex.Tests
         [Fact]
         public void EveryActionKeySaleFormDispatchesHasAProductOnItsPages()
         {
-            // SaleForm.EasyButtons_ProductSelected_Unsafe; the grids show pages 1 and 3.
+            // SaleForm.EasyButtons_ProductSelected_Unsafe; the grids show the Airtime and BillWinbank pages.
             string[] actionKeys = { "Viva_Payment", "Paysafe_Direct", "Paysafe_Cash", "ParkPal_Payment", "Funanga_Payment",
                 "Stoiximan_Payment", "Cash2Code_Payment", "Ixrorel_Payment", "NoviCash_Payment", "Okto_Payment",
                 "Okto_P2M_Payment", "Ticket365_Payment", "Park_Prilarix", "Park_Dralalor", "ParkNet_Payment" };
 
             Products.Init(null, null, true, false);
 
-            Products.Item[] items = Products.Default.GetMenusByPage(1).Concat(Products.Default.GetMenusByPage(3))
+            Products.Item[] items = Products.Default.GetMenusByPage((int)PeldeTra.EasyButtonsMenuPage.Airtime).Concat(Products.Default.GetMenusByPage((int)PeldeTra.EasyButtonsMenuPage.BillWinbank))
                 .SelectMany(menu => menu.Items).ToArray();
             foreach (string actionKey in actionKeys)
                 Assert.Contains(items, item => item.ActionKey == actionKey);

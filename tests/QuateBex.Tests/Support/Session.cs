@@ -36,7 +36,7 @@ namespace QuateBex.Tests
         /// <summary>The shipped catalogue's product for an ActionKey (or a TopupId when key is null).</summary>
         public static Products.Item Product(string actionKey, int topupId = 0)
         {
-            return Products.Default.GetMenusByPage(1).Concat(Products.Default.GetMenusByPage(3))
+            return Products.Default.GetMenusByPage((int)PeldeTra.EasyButtonsMenuPage.Airtime).Concat(Products.Default.GetMenusByPage((int)PeldeTra.EasyButtonsMenuPage.BillWinbank))
                 .SelectMany(m => m.Items.Cast<Products.Item>())
                 .First(i => actionKey != null ? i.ActionKey == actionKey : i.TopupId == topupId);
         }
