@@ -12,7 +12,7 @@ namespace PeldeTra
         /// <summary>
         /// Same flow as the ParkNet engine: data entry, confirmation, remote call, receipt,
         /// optional copy. The differences are the Cash2Code forms, the Cash2CodeEx1 call and the
-        /// receipt type. Cancelling a dialog returns before any remote work. success is left false.
+        /// receipt type. Cancelling a dialog returns before any remote work. success is set to true once the remote call succeeds.
         /// </summary>
         public static void ProcessPayment(Products.Item product, Form parentForm, out Boolean success)
         {

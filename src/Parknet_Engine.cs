@@ -147,8 +147,8 @@ namespace PeldeTra
                 }
             }
 
-            // The copy is printed once, outside the retry loop, so a failure here is not caught by
-            // that loop.
+            // The copy is printed once, outside the retry loop; a failure is logged and shown, not
+            // retried.
             if (IxveliaRetailSettings.TopupSecondReceipt)
             {
                 //////////////////////////////////////////////////////////////////////////////////
