@@ -222,8 +222,9 @@ namespace PeldeTra
                     // edge.
                     int xright = (int)((col + 1) * (wc - buttonWidth)) - xleft;
                     // Same remainder spreading vertically. With Height 222, bottom margin 5 and 5
-                    // rows, hr is 40.4 and buttonHeight is 40. Only the last row gets the extra
-                    // pixels, since int(5 × 0.4) − int(4 × 0.4) = 1.
+                    // rows, hr is 40.4 and buttonHeight is 40. The third row gets the extra pixel,
+                    // since int(3 × 0.4) − int(2 × 0.4) = 1; in double arithmetic 40.4 − 40 is just
+                    // under 0.4, so the last row's share int(5 × 0.4) − int(4 × 0.4) is 0.
                     int yleft = (int)(row * (hr - buttonHeight));
                     int yright = (int)((row + 1) * (hr - buttonHeight)) - yleft;
 

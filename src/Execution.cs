@@ -142,9 +142,8 @@ namespace PeldeTra
         }
 
         /// <summary>
-        /// Product, date and request id are written to the registry before execute runs.
-        /// RequestPending itself is cleared on success and never set here, so this code relies on
-        /// the flag being set elsewhere.
+        /// Product, date and request id are written to the registry before execute runs; writing
+        /// RequestPendingId is what marks the request pending, and a successful call clears it.
         /// </summary>
         public static IxveliaRetailTopup RemoteCall_WithReversal_Topup(string methodName, string extra,
             int requestId, int productId, Func<IxveliaRetailTopup> execute)

@@ -70,7 +70,7 @@ namespace PeldeTra
                         execute: () =>
                         {
                             // The request id is turned into a string by concatenating it with an
-                            // empty string, which also gives an empty string when it is null.
+                            // empty string.
                             IxveliaRetailDAL_Remote.FunangaPayment(product.TopupId, funangaQueryResult.transaction_id, funangaQueryResult.paycode, dataEntryForm.requestId + "", out FunangaOnlineResult funangaPaymentResult);
 
                             return funangaPaymentResult;

@@ -66,8 +66,8 @@ namespace PeldeTra
             prodId = 445;
             if (product.TopupId != 445)
             {
-                // Convert.ToInt32 rounds, so an amount such as 5.4 maps to the 5 code; a text that
-                // is not a number throws here, before the TryParse check further down.
+                // Convert.ToInt32 on the text throws for an amount such as 5.4, or a text that is
+                // not a number, before the TryParse check further down is reached.
                 switch (Convert.ToInt32(paysafeConfirmForm.amountOfPayment))
                 {
                     case 5:

@@ -447,7 +447,7 @@ namespace PeldeTra
 
             infoItems.Add("RegistrySettings.TopupSecondReceipt: " + RegistrySettings.TopupSecondReceipt);
             infoItems.Add("RegistrySettings.TopupPhoneInReceipt: " + RegistrySettings.TopupPhoneInReceipt);
-            // Int32.MinValue marks that no remote message id is stored.
+            // Int32.MinValue shows as Undefined; an id never stored reads as 0.
             infoItems.Add("RegistrySettings.RemoteMessageId: " + (RegistrySettings.RemoteMessageId != Int32.MinValue ? RegistrySettings.RemoteMessageId.ToString() : "Undefined"));
             infoItems.Add("RegistrySettings.SalesWeekLimitPercent: " + RegistrySettings.SalesWeekLimitPercent.ToString() + "%");
 

@@ -3,7 +3,6 @@ using log4net;
 using PeldeTra;
 using IxveliaRetail_Common;
 using IxveliaRetail_DAL_Remote;
-using PeldeTra;
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Management;

@@ -44,8 +44,9 @@ namespace PeldeTra
             try
             {
 
-                // The payment goes through the reversal wrapper, so a failed call may be reversed
-                // rather than left half-done; any exception leaves the method without printing.
+                // The payment goes through the reversal wrapper, so a top-up left pending by an
+                // earlier run is reversed before this payment is sent; any exception leaves the
+                // method without printing.
                 ticket365PaymentResult = Execution.RemoteCall_WithReversal("ticket365Pay", () =>
                 {
                     Ticket365OnlineResult result;

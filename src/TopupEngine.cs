@@ -176,8 +176,8 @@ namespace PeldeTra
       if (percent > previousPercent && previousPercent != 0m)
       {
         decimal threshold = 0m;
-        // Only one threshold is shown per sale: a jump from 70 to 95 reports 80, and the 90
-        // warning then comes on the next rise while previous is still at or below 90.
+        // Only one threshold is shown per sale: a jump from 70 to 95 reports 80 only, and the 90
+        // warning is not shown later, since the stored previous value (95) is already above 90.
         if (percent > 80m && previousPercent <= 80m)
           threshold = 80m;
         else if (percent > 90m && previousPercent <= 90m)

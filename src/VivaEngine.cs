@@ -66,10 +66,9 @@ namespace PeldeTra
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                // Submitted through RemoteCall_WithReversal, so a failure after this point goes
-                // through that helper's reversal handling instead of leaving an unconfirmed
-                // charge; the request id is taken once beforehand so the same id is sent for this
-                // attempt.
+                // Submitted through RemoteCall_WithReversal, so a top-up left pending by an earlier
+                // run is reversed before this payment is sent; the request id is taken once
+                // beforehand so the same id is sent for this attempt.
                 vivaResult = Execution.RemoteCall_WithReversal("VivaPayment",
                     () =>
                     {

@@ -43,7 +43,7 @@ namespace QuateBex.Tests
             return this;
         }
 
-        /// <summary>Answers the next message box (the project's MessageDialog) with the button of that text.</summary>
+        /// <summary>Answers the next message box (the project's MessageDialog, or a MessageBoxForm) by closing it with that result.</summary>
         public DialogDriver ThenMessage(DialogResult result)
         {
             steps.Enqueue(new KeyValuePair<Func<Form, bool>, Action<Form>>(
