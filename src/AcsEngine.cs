@@ -202,14 +202,7 @@ $ERROR$
                         acsResult);
                     // Marks the copy so the receipt can render differently from the original.
                     receipt.SecondReceipt = true;
-                    try
-                    {
-                        IxveliaRetail_Application.Receipt_PreviewOrPrint(receipt);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-                    }
+                    IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(receipt);
                 }
             }
 

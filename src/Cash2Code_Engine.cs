@@ -165,14 +165,7 @@ namespace PeldeTra
                 if (res2 == DialogResult.Yes)
                 {
                     Application.DoEvents();
-                    try
-                    {
-                        IxveliaRetail_Application.Receipt_PreviewOrPrint(new Cash2Code_Receipt(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, result) { SecondReceipt = true });
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-                    }
+                    IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(new Cash2Code_Receipt(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, result) { SecondReceipt = true });
                 }
             }
 
@@ -262,14 +255,7 @@ namespace PeldeTra
                 if (res2 == DialogResult.Yes)
                 {
                     Application.DoEvents();
-                    try
-                    {
-                        IxveliaRetail_Application.Receipt_PreviewOrPrint(new IxrorelCash_Receipt(product, okto) { SecondReceipt = true });
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-                    }
+                    IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(new IxrorelCash_Receipt(product, okto) { SecondReceipt = true });
                 }
             }
 

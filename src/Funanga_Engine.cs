@@ -156,14 +156,7 @@ $ERROR$
                     if (copyDlg == DialogResult.Yes)
                     {
                         Application.DoEvents();
-                        try
-                        {
-                            IxveliaRetail_Application.Receipt_PreviewOrPrint(new Funanga_Receipt(product, funangaOnlineResult) { SecondReceipt = true });
-                        }
-                        catch (Exception ex)
-                        {
-                            MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-                        }
+                        IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(new Funanga_Receipt(product, funangaOnlineResult) { SecondReceipt = true });
                     }
                 }
             }

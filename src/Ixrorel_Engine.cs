@@ -171,15 +171,8 @@ namespace PeldeTra
 
 					// No retry loop; a failure printing the second receipt is logged and shown, since
 					// the payment has gone through.
-					try
-					{
-						IxveliaRetail_Application.Receipt_PreviewOrPrint(new IxrorelCash_Receipt
-							(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, result) { SecondReceipt = true });
-					}
-					catch (Exception ex)
-					{
-						MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-					}
+					IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(new IxrorelCash_Receipt
+						(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, result) { SecondReceipt = true });
 				}
 			}
 
@@ -266,14 +259,7 @@ namespace PeldeTra
 				{
 					Application.DoEvents();
 
-					try
-					{
-						IxveliaRetail_Application.Receipt_PreviewOrPrint(new IxrorelCash_Receipt(product, onlineResult) { SecondReceipt = true });
-					}
-					catch (Exception ex)
-					{
-						MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-					}
+					IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(new IxrorelCash_Receipt(product, onlineResult) { SecondReceipt = true });
 				}
 			}
 

@@ -411,6 +411,22 @@ namespace PeldeTra
         }   //Receipt_PreviewOrPrint
 
         /// <summary>
+        /// Prints the optional second copy of a paid sale's receipt. The sale has gone through, so
+        /// a failure is logged and shown, not thrown to the caller.
+        /// </summary>
+        public static void Receipt_PreviewOrPrint_SecondCopy(XtraReport receipt)
+        {
+            try
+            {
+                Receipt_PreviewOrPrint(receipt);
+            }
+            catch (Exception ex)
+            {
+                MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
+            }
+        }
+
+        /// <summary>
         /// Shows a warning and returns false when printing is disabled. Callers should simply stop.
         /// </summary>
         public static bool Check_TopUp_Print_Enabled()

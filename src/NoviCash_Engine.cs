@@ -157,14 +157,7 @@ namespace PeldeTra
                     // SecondReceipt marks this instance as the extra copy; otherwise it is built
                     // from the same inputs as the first receipt.
                     rec.SecondReceipt = true;
-                    try
-                    {
-                        IxveliaRetail_Application.Receipt_PreviewOrPrint(rec);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-                    }
+                    IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(rec);
                 }
 
             }
@@ -251,14 +244,7 @@ namespace PeldeTra
                     Application.DoEvents();
                     NoviCash_Receipt rec = new NoviCash_Receipt(product, c2cSelectedResult);
                     rec.SecondReceipt = true;
-                    try
-                    {
-                        IxveliaRetail_Application.Receipt_PreviewOrPrint(rec);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-                    }
+                    IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(rec);
                 }
 
             }

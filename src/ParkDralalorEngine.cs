@@ -132,14 +132,7 @@ $ERROR$
                     Application.DoEvents();
                     // This call sits outside the retry handler; an exception from it is logged and
                     // shown, since the payment has gone through.
-                    try
-                    {
-                        IxveliaRetail_Application.Receipt_PreviewOrPrint(new ParkDralalorReceipt(product, result) { SecondReceipt = true });
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-                    }
+                    IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(new ParkDralalorReceipt(product, result) { SecondReceipt = true });
                 }
             }
         }

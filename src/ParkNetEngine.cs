@@ -139,14 +139,7 @@ $ERROR$
                     // The second copy is printed once, without a retry loop. A print error here
                     // is logged and shown.
                     var parknetReceipt2 = new ParkNetReceipt(product, result) { SecondReceipt = true };
-                    try
-                    {
-                        IxveliaRetail_Application.Receipt_PreviewOrPrint(parknetReceipt2);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-                    }
+                    IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(parknetReceipt2);
                 }
             }
             

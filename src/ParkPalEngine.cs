@@ -132,14 +132,7 @@ namespace PeldeTra
                 if (result == DialogResult.Yes)
                 {
                     Application.DoEvents();
-                    try
-                    {
-                        IxveliaRetail_Application.Receipt_PreviewOrPrint(new ParkPalPaymentReceipt(product, parkPalQueryResult.date, parkPalResult.time, parkPalResult) { SecondReceipt = true });
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-                    }
+                    IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(new ParkPalPaymentReceipt(product, parkPalQueryResult.date, parkPalResult.time, parkPalResult) { SecondReceipt = true });
                 }
             }
         }

@@ -164,15 +164,8 @@ namespace PeldeTra
 
 					// The second copy has no retry loop; an exception here is logged and shown,
 					// since the sale has committed.
-					try
-					{
-						IxveliaRetail_Application.Receipt_PreviewOrPrint(
-							new StoiximanCash_Receipt(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, result) { SecondReceipt = true });
-					}
-					catch (Exception ex)
-					{
-						MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-					}
+					IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(
+						new StoiximanCash_Receipt(product, dataEntryForm.c2cSelectedResult.other.merchantInfo, result) { SecondReceipt = true });
 				}
 			}
 			#endregion
@@ -261,15 +254,8 @@ namespace PeldeTra
 				{
 					Application.DoEvents();
 
-					try
-					{
-						IxveliaRetail_Application.Receipt_PreviewOrPrint(
-							new StoiximanCash_Receipt(product, c2cSelectedResult) { SecondReceipt = true });
-					}
-					catch (Exception ex)
-					{
-						MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-					}
+					IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(
+						new StoiximanCash_Receipt(product, c2cSelectedResult) { SecondReceipt = true });
 				}
 			}
 			#endregion

@@ -132,17 +132,10 @@ $ERROR$
                         Application.DoEvents();
                         // Unlike the first receipt, the second copy sets no transId or names; a
                         // print error here is logged and shown.
-                        try
+                        IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(new Ticket365_Receipt(product, ticket365PaymentResult)
                         {
-                            IxveliaRetail_Application.Receipt_PreviewOrPrint(new Ticket365_Receipt(product, ticket365PaymentResult)
-                            {
-                                SecondReceipt = true
-                            });
-                        }
-                        catch (Exception ex)
-                        {
-                            MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-                        }
+                            SecondReceipt = true
+                        });
                     }
                 }
             }

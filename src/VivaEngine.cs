@@ -168,14 +168,7 @@ $ERROR$
                 {
                     Application.DoEvents();
                     var receipt2 = new VivaPaymentReceipt(product, vivaResult) {SecondReceipt = true};
-                    try
-                    {
-                        IxveliaRetail_Application.Receipt_PreviewOrPrint(receipt2);
-                    }
-                    catch (Exception ex)
-                    {
-                        MessageBoxEx.ShowAndLogError("Πρόβλημα κατά την εκτύπωση της δεύτερης απόδειξης.", ex);
-                    }
+                    IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(receipt2);
                 }
             }
 
