@@ -60,6 +60,16 @@ namespace PeldeTra
       // errors are handled inside PrintTopup.
       purchaseSuccess = true;
       PrintTopup(product, topupResult, parentForm);
+
+      // Limit checks run after printing, whether it printed, failed or is disabled.
+      try
+      {
+        ProcessLimits(topupResult);
+      }
+      catch (Exception ex)
+      {
+        Logger.Error("Topup.ProcessLimits failed", ex);
+      }
     }
 
     public static void ProcessTopupProduct(IxveliaProductsXml.Products.Item product, System.Windows.Forms.Form parentForm)
@@ -74,17 +84,7 @@ namespace PeldeTra
     private static void PrintTopup(IxveliaProductsXml.Products.Item product, IxveliaRetailTopup ixveliaRetailTopup, Form parentForm)
     {
       if (!IxveliaRetail_Application.Check_TopUp_Print_Enabled())
-      {
-        try
-        {
-          ProcessLimits(ixveliaRetailTopup);
-        }
-        catch (Exception ex)
-        {
-          Logger.Error("Topup.ProcessLimits failed", ex);
-        }
         return;
-      }
 
       bool promoDisplayed = false;
       try
@@ -135,17 +135,6 @@ namespace PeldeTra
         {
           Logger.Error("Topup.PromoRegistry.Add failed", ex);
         }
-      }
-
-      // Limit checks run even when printing failed; with printing disabled they run before the
-      // early return above.
-      try
-      {
-        ProcessLimits(ixveliaRetailTopup);
-      }
-      catch (Exception ex)
-      {
-        Logger.Error("Topup.ProcessLimits failed", ex);
       }
     }
 
