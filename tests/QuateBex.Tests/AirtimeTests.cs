@@ -170,7 +170,7 @@ namespace QuateBex.Tests
             Assert.True(RegistrySettings.SalesWeekLimitPercent > 0m);
         }
 
-        // the test print of the settings prints a sample receipt on the printer chosen.
+        // The test print of the settings prints a sample receipt on the printer chosen.
         [Fact]
         public void TestPrintPrintsASampleReceipt()
         {

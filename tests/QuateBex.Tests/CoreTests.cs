@@ -21,7 +21,7 @@ namespace QuateBex.Tests
             }
         }
 
-        // the Print button prints the message on the receipt printer and leaves it open.
+        // The Print button prints the message on the receipt printer and leaves it open.
         [Fact]
         public void MessageDialogPrintsItsMessage()
         {
@@ -47,7 +47,7 @@ namespace QuateBex.Tests
             });
         }
 
-        // a sale whose answer was lost stays pending and is reversed before the next call.
+        // A sale whose answer was lost stays pending and is reversed before the next call.
         [Fact]
         public void LostSaleIsReversedBeforeTheNextCall()
         {
