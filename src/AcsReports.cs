@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
@@ -134,10 +135,10 @@ namespace PeldeTra
             try {
                 acsResult = Execution.RemoteCall_WithReversal("ACSGetShipment",
                     delegate() {
-                        // The "/" in this format is replaced by the current culture's date
-                        // separator.
+                        // The invariant culture keeps the "/" of this format whatever the
+                        // machine's date separator.
                         reportText = BusinessLayerPOS.ACSGetShipment(reportType,
-                                                dateFrom.ToString("yyyy/MM/dd"), dateTo.ToString("yyyy/MM/dd"),
+                                                dateFrom.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture), dateTo.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture),
                                                 out IxveliaRetailACSResult ret);
                         return ret;
                     });

@@ -36,8 +36,8 @@ namespace PeldeTra
             
             int minutes = parknetScreen.Minutes;
             string plate = parknetScreen.Plate;
-            // reqId comes from the data-entry screen and goes to ParkNetTicket. reqId2 is a
-            // separate id passed to the hosts wrapper.
+            // reqId comes from the data-entry screen and goes to ParkNetTicket; the hosts wrapper
+            // gets the same id as reqId2, so a lost answer is reversed under the id that was sent.
             string reqId = parknetScreen.reqId.ToString();
             Application.DoEvents();
 
@@ -48,8 +48,9 @@ namespace PeldeTra
             ParknetOnlineResult result;
 
             Cursor.Current = Cursors.WaitCursor;
-            // A new request id is taken before the call, so each payment attempt uses its own id.
-            int reqId2 = RegistrySettings.GetNextRequestId();
+            // The data-entry screen took a new request id on OK, so each payment attempt uses its
+            // own id.
+            int reqId2 = parknetScreen.reqId;
             try
             {
                 int serviceID = product.TopupId;

@@ -130,10 +130,13 @@ $ERROR$
                     if (dr2 == DialogResult.OK || dr2 == DialogResult.Yes)
                     {
                         Application.DoEvents();
-                        // Unlike the first receipt, the second copy sets no transId or names; a
+                        // The second copy carries the same transId and names as the first; a
                         // print error here is logged and shown.
                         IxveliaRetail_Application.Receipt_PreviewOrPrint_SecondCopy(new Ticket365_Receipt(product, ticket365PaymentResult)
                         {
+                            transId = ticket365QueryResult.transactionId,
+                            fname = ticket365QueryResult.fname,
+                            lname = ticket365QueryResult.lname,
                             SecondReceipt = true
                         });
                     }

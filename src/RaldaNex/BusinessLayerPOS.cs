@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 using IxveliaRetail_DAL_Remote;
 using IxveliaRetail_Common;
@@ -83,9 +84,9 @@ namespace RaldaNex
                                                        string pname, string pphone,
                                                        BillValidateResult validateResult)
         {
-            // The expiration date is sent as a string formatted with the current culture, so the
-            // text differs with the machine's regional settings.
-            return IxveliaRetailDAL_Remote.CallBillCollectEx4(billerId, barcode1, barcode2, paymentCode, paymentAmount, expirationDate.ToString(), customerName, customerPhone, pname, pphone, validateResult);
+            // The expiration date is sent as text in one fixed form, whatever the machine's
+            // regional settings.
+            return IxveliaRetailDAL_Remote.CallBillCollectEx4(billerId, barcode1, barcode2, paymentCode, paymentAmount, expirationDate.ToString("d/M/yyyy HH:mm:ss", CultureInfo.InvariantCulture), customerName, customerPhone, pname, pphone, validateResult);
         }
 
         public static BillCollectResult BillCollectEx5(int operatorId, int billerId, string barcode1, string barcode2, string paymentCode,
@@ -94,9 +95,9 @@ namespace RaldaNex
                                                        string pname, string pphone,
                                                        BillValidateResult validateResult)
         {
-            // The date travels as text from the current culture here too. operatorId goes first,
+            // The date travels as text in the same fixed form here too. operatorId goes first,
             // as in BillValidateEx3.
-            return IxveliaRetailDAL_Remote.CallBillCollectEx5(operatorId, billerId, barcode1, barcode2, paymentCode, paymentAmount, expirationDate.ToString(), customerName, customerPhone, pname, pphone, validateResult);
+            return IxveliaRetailDAL_Remote.CallBillCollectEx5(operatorId, billerId, barcode1, barcode2, paymentCode, paymentAmount, expirationDate.ToString("d/M/yyyy HH:mm:ss", CultureInfo.InvariantCulture), customerName, customerPhone, pname, pphone, validateResult);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -23,7 +24,7 @@ namespace QuateBex.Tests
         // The PODs the server lists with a status ("0" stock, "1" valid, "2" void) today.
         private static string[] Pods(string status)
         {
-            string day = DateTime.Today.ToString("yyyy/MM/dd");
+            string day = DateTime.Today.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
             return XElement.Parse(IxveliaRetailDAL_Remote.ACSGetShipment(status, day, day, out _))
                 .Elements("Shipment").Select(s => (string)s.Attribute("POD")).ToArray();
         }
@@ -146,6 +147,7 @@ namespace QuateBex.Tests
             Assert.Equal(voided, Pods("2").Length);
         }
 
+        // The reports are asked for on a till whose dates have dots.
         [Fact]
         public void ReportsListWhatWasActivatedAndCancelledAndPrint()
         {
@@ -165,7 +167,7 @@ namespace QuateBex.Tests
                     DialogDriver.Click(f, "PrintButton");
                     DialogDriver.Click(f, "ExitButton");
                 }),
-                () => IxveliaUI.ShowDialog(new AcsReports()));
+                () => Session.InCulture("de-DE", () => IxveliaUI.ShowDialog(new AcsReports())));
 
             Assert.Contains(sent, valid);
             Assert.DoesNotContain(cancelled, valid);

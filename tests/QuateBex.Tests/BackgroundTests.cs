@@ -290,16 +290,7 @@ namespace QuateBex.Tests
             RegistrySettings.InstalledVersion = new Version(4, 7, 1, 2);
             RegistrySettings.InstalledVersionDate = DateTime.Now.AddMinutes(-1);
             RegistrySettings.CallbackInstalledVersionDate = DateTime.MinValue;
-            var culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE"); // dates with dots
-            try
-            {
-                CallbackEngine.TaskCallback(context);
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-            }
+            Session.InCulture("de-DE", () => CallbackEngine.TaskCallback(context)); // dates with dots
 
             Assert.Equal("4.7.1.2", Base.LastVersion[2]);
             string sent = RegistrySettings.InstalledVersionDate.ToString("d/M/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);

@@ -18,19 +18,23 @@ namespace QuateBex.Tests
         }
 
         // The job as SaleForm joins it: data entry (validate), confirmation, collect and print;
-        // operator is the one SaleForm picks for the clerk's choice.
+        // operator is the one SaleForm picks for the clerk's choice. The collect runs on a till
+        // whose dates have dots, as the server must read the expiry date the same on every till.
         private static DialogResult PayBill(Products.Item product, DialogDriver driver)
         {
             BillValidateResult result = BillingDataEntry.Show(null, product);
             Assert.NotNull(result);
             DialogResult choice = new BillingConfirmation(product, result).Show(null, product, result);
-            Guid paymentId;
-            if (IxveliaRetailSettings.OtroEnabled && choice == DialogResult.Yes && IxveliaRetailSettings.OtroCardEnabled)
-                BillingEngine.ProcessBillingProduct(99, Guid.Empty, product, result, out paymentId);
-            else if (IxveliaRetailSettings.OtroEnabled && choice == DialogResult.OK)
-                BillingEngine.ProcessBillingProduct(98, Guid.Empty, product, result, out paymentId);
-            else
-                BillingEngine.ProcessBillingProduct(Guid.Empty, product, result, out paymentId);
+            Session.InCulture("de-DE", () =>
+            {
+                Guid paymentId;
+                if (IxveliaRetailSettings.OtroEnabled && choice == DialogResult.Yes && IxveliaRetailSettings.OtroCardEnabled)
+                    BillingEngine.ProcessBillingProduct(99, Guid.Empty, product, result, out paymentId);
+                else if (IxveliaRetailSettings.OtroEnabled && choice == DialogResult.OK)
+                    BillingEngine.ProcessBillingProduct(98, Guid.Empty, product, result, out paymentId);
+                else
+                    BillingEngine.ProcessBillingProduct(Guid.Empty, product, result, out paymentId);
+            });
             Assert.Empty(driver.Unexpected);
             Assert.Equal(0, driver.Pending);
             return choice;

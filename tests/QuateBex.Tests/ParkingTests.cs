@@ -111,6 +111,26 @@ namespace QuateBex.Tests
             Assert.Contains(SaleId("ParkNet Αθήνα", "0,90"), receipt);
         }
 
+        // A ticket whose answer was lost is reversed, under the id it was sent with, before the
+        // next call.
+        [Fact]
+        public void ParkNetTicketWithALostAnswerIsReversedBeforeTheNextCall()
+        {
+            IxveliaRetailDAL_Remote.LoseNextSaleAnswer();
+            Pay(ParknetEngine.ProcessPayment, "ParkNet_Payment", new DialogDriver()
+                .Then<ParkNet_DataEntry>(f => Fill(f, "ΚΒΓ4321", "45"))
+                .Then<ParkNet_Confirmation>(f => Click(f, "btnOK"))
+                .ThenMessage(DialogResult.OK));
+            int lost = RegistrySettings.RequestPendingId;
+            Assert.True(RegistrySettings.RequestPending);
+
+            Execution.RemoteCall_WithReversal("TopupDailyReport", () => IxveliaRetailDAL_Remote.TopupDailyReport(DateTime.Today));
+
+            Assert.False(RegistrySettings.RequestPending);
+            IxveliaRetailDAL_Remote.TopupReversal(Session.Product("ParkNet_Payment").TopupId, lost.ToString(), DateTime.Now, out int errorCode, out _);
+            Assert.Equal(1, errorCode); // already reversed
+        }
+
         [Fact]
         public void APlateLeftEmptyIsRefusedWithNoServerCall()
         {

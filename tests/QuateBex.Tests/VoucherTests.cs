@@ -67,22 +67,30 @@ namespace QuateBex.Tests
             Assert.NotEqual(request, open?.paymentRequestId);
         }
 
+        // The second copy names the customer and the transaction as the first receipt does.
         [Fact]
         public void Ticket365StatusIsShownThenPaid()
         {
             string code = IxveliaRetailDAL_Remote.PostCustomerOrder("Συναυλία", 30m, "Γιώργος Νικολάου");
             string shown = null;
+            IxveliaRetailSettings.TopupSecondReceipt = true;
 
             Run("Ticket365_Payment", new DialogDriver()
                 .Then<Ticket365_DataEntry>(f => { DialogDriver.SetText(f, "txtReservationcode", code); DialogDriver.Click(f, "btnOK"); })
-                .Then<Ticket365_Confirmation>(f => { shown = DialogDriver.AllText(f); DialogDriver.Click(f, "btnOK"); }));
+                .Then<Ticket365_Confirmation>(f => { shown = DialogDriver.AllText(f); DialogDriver.Click(f, "btnOK"); })
+                .ThenMessage(DialogResult.Yes));
 
             Assert.Contains("Γιώργος Νικολάου", shown);
             Assert.Contains("30.00 €", shown);
-            string receipt = Session.LastReceipt();
+            string[] receipts = Session.Receipts();
+            string receipt = receipts[receipts.Length - 2], copy = receipts[receipts.Length - 1];
             Assert.Contains(code, receipt);
             Assert.Contains("32.00 €", receipt); // 30,00 + the server's fee 1,00 + the network fee 1,00
             Assert.Contains("Ticket365 Συναυλία 30,00 #", Sales());
+            string transaction = After(receipt, "ΚΩΔ.ΣΥΝΑΛΛΑΓΗΣ:");
+            Assert.Equal(transaction, After(copy, "ΚΩΔ.ΣΥΝΑΛΛΑΓΗΣ:"));
+            Assert.NotEqual("(Κενό)", transaction);
+            Assert.Contains("Νικολάου", copy);
         }
 
         [Fact]

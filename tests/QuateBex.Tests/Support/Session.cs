@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using IxveliaProductsXml;
 using IxveliaPromosXml;
 using IxveliaRetail_Common;
@@ -53,6 +55,21 @@ namespace QuateBex.Tests
         public static string LastReceipt()
         {
             return Receipts().LastOrDefault();
+        }
+
+        /// <summary>Runs a job as on a till whose regional settings are the culture named.</summary>
+        public static void InCulture(string name, Action job)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+            try
+            {
+                job();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }
