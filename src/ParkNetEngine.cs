@@ -36,8 +36,9 @@ namespace PeldeTra
             
             int minutes = parknetScreen.Minutes;
             string plate = parknetScreen.Plate;
-            // reqId comes from the data-entry screen and goes to ParkNetTicket; the hosts wrapper
-            // gets the same id as reqId2, so a lost answer is reversed under the id that was sent.
+            // reqId comes from the data-entry screen, which took a new one on OK. It goes to
+            // ParkNetTicket and to the hosts wrapper, so a lost answer is reversed under the id
+            // that was sent.
             string reqId = parknetScreen.reqId.ToString();
             Application.DoEvents();
 
@@ -48,16 +49,13 @@ namespace PeldeTra
             ParknetOnlineResult result;
 
             Cursor.Current = Cursors.WaitCursor;
-            // The data-entry screen took a new request id on OK, so each payment attempt uses its
-            // own id.
-            int reqId2 = parknetScreen.reqId;
             try
             {
                 int serviceID = product.TopupId;
 
                 // The product's TopupId is used as the service id. The lambda unwraps the out
                 // parameter so the wrapper receives a return value.
-                result = Execution.RemoteCall_WithReversal_Hosts<ParknetOnlineResult>("ParkNetPayment", reqId2, serviceID,
+                result = Execution.RemoteCall_WithReversal_Hosts<ParknetOnlineResult>("ParkNetPayment", parknetScreen.reqId, serviceID,
                    () =>
                    {
                        ParknetOnlineResult _result;
