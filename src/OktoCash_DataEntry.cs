@@ -166,23 +166,9 @@ namespace PeldeTra
                 }
                 catch (TopupException ex)
                 {
-                    // Only a TopupException counts toward the limit. A returned result with a
-                    // non-zero errorCode polls again without counting.
-                    counter++;
-                    // With a 1.5 s pause per failure, the third failure arrives after about 4.5 s
-                    // of waiting.
-                    Thread.Sleep(1500);
-                    if (counter == 3)
-                    {                        
-                        txtDescription.Text = "There is not any open payment request";                        
-                        // With no request found, the button now just closes, since requestFound is still
-                        // false.
-                        btnCancel.Text = "Cancel";
-                        break;
-                    }
                     Cursor.Current = Cursors.Default;
-                    // A placeholder with errorCode 1 fails the check below, so the loop polls
-                    // again.
+                    // A placeholder with errorCode 1 fails the check below, so the poll counts
+                    // as one that found no request.
                     result = new OktoOnlineResult(1, "-", "-", "-", "-", "-", "-", "-", "-", "-", "-", "-", "-", "-", "-","-");
                 }
                 catch (Exception x)
@@ -200,6 +186,21 @@ namespace PeldeTra
                     DisplayQueryResult();
                     btnOK.Enabled = true;
                     requestFound = true;
+                    break;
+                }
+
+                // A TopupException and a returned result with a non-zero errorCode both count
+                // toward the limit.
+                counter++;
+                // With a 1.5 s pause per failure, the third failure arrives after about 4.5 s
+                // of waiting.
+                Thread.Sleep(1500);
+                if (counter == 3)
+                {                        
+                    txtDescription.Text = "There is not any open payment request";                        
+                    // With no request found, the button now just closes, since requestFound is still
+                    // false.
+                    btnCancel.Text = "Cancel";
                     break;
                 }
             }

@@ -112,10 +112,11 @@ namespace PeldeTra
                     case 250:
                         prodId = 362;
                         break;
-                    // An amount outside the table resets prodId to 445 and ends without contacting
-                    // the server or showing any message.
+                    // An amount outside the table resets prodId to 445 and is refused with a
+                    // message, without contacting the server.
                     default:
                         prodId = 445;
+                        IxveliaUI.ShowValidationError("Η τιμή δεν είναι έγκυρη.", paysafeConfirmForm);
                         return;
 
                 }

@@ -87,10 +87,11 @@ namespace PeldeTra
                                     prodId = 361; break;
                                 case 250:
                                     prodId = 362; break;
-                                // Any amount not listed ends the method with success still false.
-                                // The provider is never called and no message is shown.
+                                // Any amount not listed is refused with a message and ends the
+                                // method with success still false. The provider is never called.
                                 default:
                                     prodId = 445;
+                                    IxveliaUI.ShowValidationError("Η τιμή δεν είναι έγκυρη.", confirmationForm);
                                     return;
                             }
                         }

@@ -248,25 +248,27 @@ namespace PeldeTra
 
 			/// <summary>
 			/// Replaces the tracked message in the registry and resets every counter and date, so
-			/// stats from the previous message are never sent under the new id. The received date
+			/// stats from the previous message are never sent under the new id. A message that is
+			/// already tracked (fetched again after a restart) keeps its stats. The received date
 			/// is local time.
 			/// </summary>
 			internal void SetAsCurrent()
 			{
 				lock (SyncLock)
 				{
-					RegistrySettings.RemoteMessageId = Id;
-					RegistrySettings.RemoteMessageViewChanged = StartChanged;
-					// Overwritten on every call, including when the same message is set as current
-					// again.
-					RegistrySettings.RemoteMessageReceivedDate = DateTime.Now;
-					RegistrySettings.RemoteMessageDismissedDate = null;
-					RegistrySettings.RemoteMessageViewDateFirst = null;
-					RegistrySettings.RemoteMessageViewDateLast = null;
-					RegistrySettings.RemoteMessageViewCount = 0;
-					RegistrySettings.RemoteMessagePrintCount = 0;
-					RegistrySettings.RemoteMessageReadDate = null;
-					RegistrySettings.RemoteMessageFeedback = FeedbackSelected;
+					if (RegistrySettings.RemoteMessageId != Id)
+					{
+						RegistrySettings.RemoteMessageId = Id;
+						RegistrySettings.RemoteMessageViewChanged = StartChanged;
+						RegistrySettings.RemoteMessageReceivedDate = DateTime.Now;
+						RegistrySettings.RemoteMessageDismissedDate = null;
+						RegistrySettings.RemoteMessageViewDateFirst = null;
+						RegistrySettings.RemoteMessageViewDateLast = null;
+						RegistrySettings.RemoteMessageViewCount = 0;
+						RegistrySettings.RemoteMessagePrintCount = 0;
+						RegistrySettings.RemoteMessageReadDate = null;
+						RegistrySettings.RemoteMessageFeedback = FeedbackSelected;
+					}
 					RemoteMessageEngine.CurrentMessage = this;
 				}
 				Logger.Info("RemoteMessage #" + Id + " set to registry as current");

@@ -164,6 +164,16 @@ namespace QuateBex.Tests
                 Assert.True(held.IsRead && held.IsViewed);
                 Assert.Equal("Ενδιαφέρομαι", held.FeedbackSelected);
                 Assert.False(RegistrySettings.RemoteMessageViewChanged);
+
+                // After a restart the same message is fetched again to be shown: what was counted stays.
+                RemoteMessageEngine.CurrentMessage = null;
+                using (new DialogDriver().Then<RemoteMessage>(f => DialogDriver.Click(f, "btnClose")))
+                {
+                    RemoteMessageEngine.ShowLastMessage(form, status);
+                    Until(() => form.Enabled && !Application.OpenForms.OfType<RemoteMessage>().Any());
+                }
+                Assert.Equal(2, RegistrySettings.RemoteMessageViewCount);
+                Assert.NotNull(RegistrySettings.RemoteMessageReadDate);
             }
             finally
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -122,15 +123,17 @@ namespace QuateBex.Tests
             Assert.True(RegistrySettings.SalesWeekLimitPercent > 0m);
         }
 
-        private static void PayPaysafe(Action<Products.Item, Form> job, string actionKey, string barcode, string amount)
+        private static IList<string> PayPaysafe(Action<Products.Item, Form> job, string actionKey, string barcode, string amount, bool refused = false)
         {
             using (var driver = new DialogDriver()
                 .Then<PaysafeDirect_DataEntry>(f => { SetText(f, "txtBarcode", barcode); SetText(f, "txtAmount", amount); Click(f, "btnOK"); })
                 .Then<PaysafeDirect_Confirmation>(f => Click(f, "btnOK")))
             {
+                if (refused) driver.ThenMessage(DialogResult.OK);
                 job(Session.Product(actionKey), null);
                 Assert.Empty(driver.Unexpected);
                 Assert.Equal(0, driver.Pending);
+                return driver.Texts;
             }
         }
 
@@ -162,6 +165,12 @@ namespace QuateBex.Tests
             Assert.Contains("20 €", receipt);
             Assert.Contains(SaleId("paysafecard 20€", "20,00"), receipt);
             Assert.Contains("ΣΗΜΕΙΟ ΔΙΑΘΕΣΗΣ", receipt);
+
+            // An amount that no product is sold at is refused with a message, and nothing is sold.
+            int printed = Session.Receipts().Length;
+            string unlisted = IxveliaRetailDAL_Remote.PostCustomerOrder("paysafecard", 15m, null);
+            Assert.Contains("δεν είναι έγκυρη", PayPaysafe(PaysafeCashEngine.ProcessPayment, "Paysafe_Cash", unlisted, "15", true).Single());
+            Assert.Equal(printed, Session.Receipts().Length);
         }
 
         [Fact]
